@@ -1,0 +1,3 @@
+namespace Valnotia.Systems.Advantage
+{
+}

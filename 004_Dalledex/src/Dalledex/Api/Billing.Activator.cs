@@ -1,0 +1,27 @@
+namespace Dalledex.Api
+{
+    using System;
+    using RemObjects.SDK;
+    using RemObjects.SDK.Server;
+
+    /// <summary>
+    /// The activation class for service Billing.
+    /// </summary>
+
+    [Activator()]
+    public class Billing_Activator : ServiceActivator
+    {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public Billing_Activator()
+        {
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        public override IROService CreateInstance()
+        {
+            // Every call builds a fresh Billing and nothing is cached here, so no instance state
+            // is shared between calls through this activator.
+            return new Billing();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Dalledex.Api
+{
+    using RemObjects.SDK;
+    using RemObjects.SDK.Server;
+    using System;
+
+    /// <summary>
+    /// Called by the server for each request, so no Terminology state carries over between calls.
+    /// </summary>
+    [Activator(), System.Reflection.Obfuscation(Exclude=true, ApplyToMembers=false)]
+    public class Terminology_Activator : ServiceActivator
+    {
+        public override IROService CreateInstance()
+        {
+          return new Terminology();
+        }
+    }
+}

@@ -1,0 +1,28 @@
+namespace Dalledex.Api
+{
+  using System;
+  using RemObjects.SDK;
+  
+  
+  /// <summary>
+  /// The attribute lets the remoting layer locate this factory when it needs a new
+  /// AppointmentDetail1 record to fill.
+  /// </summary>
+  [RemObjects.SDK.Activator()]
+  public class AppointmentDetail1_Activator : RemObjects.SDK.TypeActivator
+  {
+    
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public AppointmentDetail1_Activator() : 
+        base()
+    {
+    }
+
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public override object CreateInstance()
+    {
+      object result = new AppointmentDetail1();
+      return result;
+    }
+  }
+}

@@ -1,0 +1,27 @@
+#pragma warning disable 1591
+#pragma warning restore 1591
+
+namespace Dalledex.Api {
+  using System;
+  using RemObjects.SDK;
+  
+  #region Activators
+  /// <summary>
+  /// Lets RemObjects SDK discover this activator and use it to create blank MailItemInfo1 objects
+  /// when rebuilding them from messages.
+  /// </summary>
+  [RemObjects.SDK.Activator()]
+  public class MailItemInfo1_Activator : RemObjects.SDK.TypeActivator {
+    
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+    public MailItemInfo1_Activator() {
+    }
+    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+
+    public override object CreateInstance() {
+      return new MailItemInfo1();
+    }
+  }
+  
+  #endregion
+}

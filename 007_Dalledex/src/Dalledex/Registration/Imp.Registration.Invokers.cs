@@ -1,0 +1,252 @@
+namespace Dalledex.Registration {
+using System;
+using RemObjects.SDK;
+using RemObjects.SDK.Server;
+
+
+/// <summary>
+/// Each static method decodes one remote call by parameter name, forwards it to the IRegistration
+/// service and writes the named reply. The quoted names are the wire contract shared with clients,
+/// so renaming any of them breaks existing callers even though the code still compiles.
+/// </summary>
+[RemObjects.SDK.Server.InvokerAttribute()]
+public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
+
+   public Registration_Invoker() : base() { }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_GetApiHostMobile(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      // The disposer owns the returned Host and releases it in the finally block. This happens
+      // only after the reply has been serialized, and still happens if reading, the service call
+      // or writing throws.
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         System.String licenseId = __Message.ReadAnsiString("licenseId");
+         Host __Result = ((IRegistration)__Instance).GetApiHostMobile(licenseId);
+         // Registered before writing, so the result is disposed even when serialization fails.
+         objects.Add(__Result);
+         // The reply name is the method name plus "Response", for example
+         // "GetApiHostMobileResponse". The result field below follows the same pattern with
+         // "Result".
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "GetApiHostMobile" + "Response");
+         __Message.Write("GetApiHostMobileResult", __Result, typeof(Host), RemObjects.SDK.StreamingFormat.Default);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_GetApiHostWifi(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         System.String licenseId = __Message.ReadAnsiString("licenseId");
+         Host __Result = ((IRegistration)__Instance).GetApiHostWifi(licenseId);
+         objects.Add(__Result);
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "GetApiHostWifi" + "Response");
+         __Message.Write("GetApiHostWifiResult", __Result, typeof(Host), RemObjects.SDK.StreamingFormat.Default);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_GetClients(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         System.Boolean includeDeleted = __Message.ReadBoolean("includeDeleted");
+         Client[] __Result = ((IRegistration)__Instance).GetClients(includeDeleted);
+         // The whole array is handed to the disposer and is released only after it has been
+         // written into the reply.
+         objects.Add(__Result);
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "GetClients" + "Response");
+         __Message.Write("GetClientsResult", __Result, typeof(Client[]), RemObjects.SDK.StreamingFormat.Default);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_GetRegistrationServer(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         System.String licenseId = __Message.ReadAnsiString("licenseId");
+         Host __Result = ((IRegistration)__Instance).GetRegistrationServer(licenseId);
+         objects.Add(__Result);
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "GetRegistrationServer" + "Response");
+         __Message.Write("GetRegistrationServerResult", __Result, typeof(Host), RemObjects.SDK.StreamingFormat.Default);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_RegisterNewServerPractice(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         System.String serialNumber = __Message.ReadAnsiString("serialNumber");
+         // Parameters are read in the order the call declares them. Position-based message formats
+         // read sequentially, so reordering these reads would mismatch the fields.
+         Server newServer = (Server)__Message.Read("newServer", typeof(Server), StreamingFormat.Default);
+         System.String practiceName = __Message.ReadAnsiString("practiceName");
+         // The client-supplied server object is disposed only after the service call has used it
+         // and the reply is complete.
+         objects.Add(newServer);
+         // GUID and message are out values set by the service. They travel back alongside the
+         // boolean result.
+         System.Boolean __Result = ((IRegistration)__Instance).RegisterNewServerPractice(serialNumber, newServer, practiceName, out System.String GUID, out System.String message);
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RegisterNewServerPractice" + "Response");
+         __Message.WriteBoolean("RegisterNewServerPracticeResult", __Result);
+         // Out values are written after the result, in declaration order, so the client reads them
+         // in the same sequence.
+         __Message.WriteAnsiString("GUID", GUID);
+         __Message.WriteAnsiString("message", message);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_RegisterNewClient(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      // No disposer is needed here, because only strings come in and go out.
+      System.String machineName = __Message.ReadAnsiString("machineName");
+      System.String machineUserName = __Message.ReadAnsiString("machineUserName");
+      System.String __Result = ((IRegistration)__Instance).RegisterNewClient(machineName, machineUserName);
+      __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RegisterNewClient" + "Response");
+      __Message.WriteAnsiString("RegisterNewClientResult", __Result);
+      __Message.FinalizeMessage();
+      __oResponseOptions = ResponseOptions.roDefault;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_ServerHasBeenUpdated(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      System.String hostGUID = __Message.ReadAnsiString("hostGUID");
+      System.String newServerName = __Message.ReadAnsiString("newServerName");
+      ((IRegistration)__Instance).ServerHasBeenUpdated(hostGUID, newServerName);
+      // The reply frame is still built, but roNoResponse below means the caller receives nothing
+      // back. This makes the call one-way.
+      __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "ServerHasBeenUpdated" + "Response");
+      __Message.FinalizeMessage();
+      __oResponseOptions = ResponseOptions.roNoResponse;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_RetrieveNewClientPin(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      System.String clientUUID = __Message.ReadAnsiString("clientUUID");
+      System.String __Result = ((IRegistration)__Instance).RetrieveNewClientPin(clientUUID);
+      __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RetrieveNewClientPin" + "Response");
+      __Message.WriteAnsiString("RetrieveNewClientPinResult", __Result);
+      __Message.FinalizeMessage();
+      __oResponseOptions = ResponseOptions.roDefault;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_UpdateServer(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         Server oldServer = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
+         // The client-supplied server record is released once the reply has been written.
+         objects.Add(oldServer);
+         System.Boolean __Result = ((IRegistration)__Instance).UpdateServer(oldServer);
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "UpdateServer" + "Response");
+         __Message.WriteBoolean("UpdateServerResult", __Result);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_UpdatePracticeName(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      System.String hostGUID = __Message.ReadAnsiString("hostGUID");
+      System.String machineUUID = __Message.ReadAnsiString("machineUUID");
+      System.String practiceName = __Message.ReadAnsiString("practiceName");
+      // This variant identifies the practice by host GUID and machine UUID together.
+      // UpdatePracticeName2 below takes the machine UUID alone.
+      System.Boolean __Result = ((IRegistration)__Instance).UpdatePracticeName(hostGUID, machineUUID, practiceName);
+      __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "UpdatePracticeName" + "Response");
+      __Message.WriteBoolean("UpdatePracticeNameResult", __Result);
+      __Message.FinalizeMessage();
+      __oResponseOptions = ResponseOptions.roDefault;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_UpdatePracticeName2(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      System.String machineUUID = __Message.ReadAnsiString("machineUUID");
+      System.String practiceName = __Message.ReadAnsiString("practiceName");
+      System.Boolean __Result = ((IRegistration)__Instance).UpdatePracticeName2(machineUUID, practiceName);
+      __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "UpdatePracticeName2" + "Response");
+      __Message.WriteBoolean("UpdatePracticeName2Result", __Result);
+      __Message.FinalizeMessage();
+      __oResponseOptions = ResponseOptions.roDefault;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_IsServerReachable(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         // This follows the same ownership rule as UpdateServer: the decoded server is disposed
+         // after the boolean reply is written.
+         Server oldServer = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
+         objects.Add(oldServer);
+         System.Boolean __Result = ((IRegistration)__Instance).IsServerReachable(oldServer);
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "IsServerReachable" + "Response");
+         __Message.WriteBoolean("IsServerReachableResult", __Result);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_IsClientReachable(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      System.String clientUUID = __Message.ReadAnsiString("clientUUID");
+      System.Boolean __Result = ((IRegistration)__Instance).IsClientReachable(clientUUID);
+      __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "IsClientReachable" + "Response");
+      __Message.WriteBoolean("IsClientReachableResult", __Result);
+      __Message.FinalizeMessage();
+      __oResponseOptions = ResponseOptions.roDefault;
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_RetrieveHostGUIDForServerFromInternet(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      ObjectDisposer objects = new ObjectDisposer(1);
+      try {
+         // The decoded server is only used to look up a host GUID, and the GUID goes back as a
+         // plain string.
+         Server oldServer = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
+         objects.Add(oldServer);
+         System.String __Result = ((IRegistration)__Instance).RetrieveHostGUIDForServerFromInternet(oldServer);
+         __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RetrieveHostGUIDForServerFromInternet" + "Response");
+         __Message.WriteAnsiString("RetrieveHostGUIDForServerFromInternetResult", __Result);
+         __Message.FinalizeMessage();
+         __oResponseOptions = ResponseOptions.roDefault;
+      } finally {
+         objects.Dispose();
+      }
+   }
+
+   [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+   public static void Invoke_DoesServerHostGUIDExist(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
+      // Existence is reported as a boolean, so no object is created or disposed for this call.
+      System.String hostGUID = __Message.ReadAnsiString("hostGUID");
+      System.Boolean __Result = ((IRegistration)__Instance).DoesServerHostGUIDExist(hostGUID);
+      __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "DoesServerHostGUIDExist" + "Response");
+      __Message.WriteBoolean("DoesServerHostGUIDExistResult", __Result);
+      __Message.FinalizeMessage();
+      __oResponseOptions = ResponseOptions.roDefault;
+   }
+}
+
+}
