@@ -21,11 +21,4 @@ public interface ISchedule : RemObjects.SDK.IROService {
   bool AddAppointment1(string apiKey, AppointmentInfo1 appointmentInfo);
 }
 
-public interface ISchedule_Async : RemObjects.SDK.IROService_Async {
-  System.IAsyncResult BeginGetAppointments1(string apiKey, ProviderInfo1 providerInfo, DateTime startDate, DateTime endDate, System.AsyncCallback __Callback, object __UserData);
-  AppointmentInfo1[] EndGetAppointments1(System.IAsyncResult __AsyncResult);
-
-  System.IAsyncResult BeginAddAppointment1(string apiKey, AppointmentInfo1 appointmentInfo, System.AsyncCallback __Callback, object __UserData);
-  bool EndAddAppointment1(System.IAsyncResult __AsyncResult);
-}
 }

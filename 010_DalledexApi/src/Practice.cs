@@ -1,5 +1,4 @@
 using RemObjects.SDK.Server;
-using Dalledex.DataProvider;
 using System;
 using System.ComponentModel;
 
