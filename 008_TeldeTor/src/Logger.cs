@@ -12,7 +12,7 @@ using Yaulw.Win32.MSIquery.PropertyProvider;
 using Yaulw.Win32.MSIquery.TablePlusProvider;
 using Yaulw.Win32.Service;
 using Yaulw.Win32.SystemWhiz;
-using Yaulw.Assembly.AssemblyW;
+using static Yaulw.Assembly.AssemblyW;
 
 namespace TeldeTor
 {
@@ -41,7 +41,7 @@ namespace TeldeTor
 		static Logger()
 		{
 			//log file of the setup messages, which the setup main window shows as it grows
-			Log = Yaulw.File.Logging.AddGlobalLoggerConfiguration(LOG_NAME_APPMAIN, CreateDefaultLoggingConfiguration(APP_LOG_FILENAMEANDPATH, Yaulw.File.Logging_Detail.INFO, false));
+			Log = Yaulw.File.Logging.AddGlobalLoggerConfiguration(LOG_NAME_APPMAIN, CreateDefaultLoggingConfiguration(APP_LOG_FILENAMEANDPATH, Yaulw.File.Logging_Detail.Info, false));
 		}
 		private static Yaulw.File.Logging_Configuration CreateDefaultLoggingConfiguration(string LogFileNameNPath, Yaulw.File.Logging_Detail Detail, bool UseExclusiveFileLock)
 		{

@@ -17,7 +17,7 @@ using Yaulw.Win32.MSIquery.PropertyProvider;
 using Yaulw.Win32.MSIquery.TablePlusProvider;
 using Yaulw.Win32.Service;
 using Yaulw.Win32.SystemWhiz;
-using Yaulw.Assembly.AssemblyW;
+using static Yaulw.Assembly.AssemblyW;
 
 namespace TeldeTor
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.IO;
-using ComponentConfig;
+using static Installables.All.ComponentConfig;
 
 
 

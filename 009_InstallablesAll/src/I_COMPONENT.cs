@@ -1,4 +1,4 @@
-using ComponentConfig;
+using static Installables.All.ComponentConfig;
 
 
 namespace Installables.All

@@ -105,7 +105,7 @@ namespace Updater {
 
 			_SourceVersion = FetchRemoteVersion();
 
-			Version currVersion = Yaulw.Assembly.AssemblyW.GetAssemblyVersion(Yaulw.Assembly.AssemblyW.AssemblyST.EntryAssembly);
+			Version currVersion = Yaulw.Assembly.AssemblyW.GetAssemblyVersion(Yaulw.Assembly.AssemblyW.AssemblyST.Entry);
 
 			if ((_SourceVersion != null) && (currVersion != null)) {
 				if ((_SourceVersion.Major == currVersion.Major) && (_SourceVersion > currVersion)) {

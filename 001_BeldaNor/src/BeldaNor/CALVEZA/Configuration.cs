@@ -4,7 +4,7 @@ using System.Configuration;
 using Yaulw.Console;
 using Yaulw.Tools;
 using Yaulw.File;
-using Yaulw.Assembly.AssemblyW;
+using static Yaulw.Assembly.AssemblyW;
 
 namespace BeldaNor.CALVEZA
 {

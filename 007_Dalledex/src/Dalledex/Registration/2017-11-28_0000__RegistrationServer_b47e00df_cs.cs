@@ -51,7 +51,7 @@ namespace Dalledex.Registration
                 myConfig.Log4NetDetailPatternLayout = MessageTable.GetString(9914);
                 myConfig.LogCallingType = false;
                 myConfig.LogCallingFunction = false;
-                myConfig.Detail = Yaulw.File.Logging_Detail.DEBUG;
+                myConfig.Detail = Yaulw.File.Logging_Detail.Debug;
                 myConfig.UseExclusiveFileLock = false;
                 Logger = Yaulw.File.Logging.AddGlobalLoggerConfiguration(Yaulw.Assembly.AssemblyW.GetAssemblyName(Yaulw.Assembly.AssemblyW.AssemblyST.Entry), myConfig);
                 Logger.Info(MessageTable.GetString(10022), DateTime.Now.ToString());
