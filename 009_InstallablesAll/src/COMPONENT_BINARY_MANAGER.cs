@@ -98,7 +98,11 @@ namespace Installables.All
                 }
               }
               #endregion
+              return InstantiateLoadedComponents(ref setupEventObj);
+        }
 
+        private IInstallComponent[] InstantiateLoadedComponents(ref SetupEvents setupEventObj)
+        {
               #region Load newer components
               List<IInstallComponent> componentObjects = new List<IInstallComponent>();
               // Only assemblies recorded during extraction are loaded, so an up-to-date set
@@ -147,11 +151,17 @@ namespace Installables.All
 
 
 
+        /// <summary>
+        /// Loads the assembly "Component.Binary." plus the unique label for each installed component
+        /// in the list (all when blank) and returns one IInstallComponent per loaded assembly.
+        /// </summary>
         public IInstallComponent[] GetAllInstalledComponents(string ComponentsSeperatedbySemiColonOrBlankForAll, ref SetupEvents setupEventObj)
         {
-            #region NULL
-            return null;
-            #endregion
+            _componentsLoaded.Clear();
+            foreach (Component installedComponent in GetAllInstalledComponents() ?? new Component[0])
+                if (String.IsNullOrEmpty(ComponentsSeperatedbySemiColonOrBlankForAll) || Array.IndexOf(ComponentsSeperatedbySemiColonOrBlankForAll.Split(';'), installedComponent.UniqueLabel) != -1)
+                    _componentsLoaded[installedComponent.UniqueLabel] = Assembly.Load("Component.Binary." + installedComponent.UniqueLabel);
+            return InstantiateLoadedComponents(ref setupEventObj);
         }
 
         public Component[] GetAllInstalledComponents()
@@ -174,7 +184,7 @@ namespace Installables.All
             if (Common.EmbeddedConfig != null && Common.EmbeddedConfig.BinaryComponents.Components.Length > 0)
                 return Common.EmbeddedConfig.BinaryComponents.Components;
 
-            return null;
+            return new Component[0];
         }
 
 

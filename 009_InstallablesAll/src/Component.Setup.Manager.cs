@@ -81,7 +81,11 @@ namespace Installables.All
                 }
             }
             #endregion
+            return InstantiateLoadedComponents(ref setupEventObj);
+        }
 
+        private IInstallComponent[] InstantiateLoadedComponents(ref SetupEvents setupEventObj)
+        {
             #region Instantiate the IInstallComponent object all loaded Components
             List<IInstallComponent> InstalledComponentsAvailable = new List<IInstallComponent>();
             if (_componentsLoaded.Count > 0)
@@ -121,12 +125,16 @@ namespace Installables.All
         }
 
         /// <summary>
-        /// Always returns null, so the uninstall path in GenericInstaller finds nothing to work on
-        /// for this manager.
+        /// Loads the assembly "Component.Setup.&lt;UniqueLabel&gt;" for each installed component in
+        /// the list (all when blank) and returns one IInstallComponent per loaded assembly.
         /// </summary>
         public IInstallComponent[] GetAllInstalledComponents(String ComponentsSeperatedbySemiColonOrBlankForAll, ref SetupEvents setupEventObj)
         {
-            return null;
+            _componentsLoaded.Clear();
+            foreach (ComponentConfig.Component installedComponent in GetAllInstalledComponents() ?? new ComponentConfig.Component[0])
+                if (String.IsNullOrEmpty(ComponentsSeperatedbySemiColonOrBlankForAll) || Array.IndexOf(ComponentsSeperatedbySemiColonOrBlankForAll.Split(';'), installedComponent.UniqueLabel) != -1)
+                    _componentsLoaded[installedComponent.UniqueLabel] = System.Reflection.Assembly.Load("Component.Setup." + installedComponent.UniqueLabel);
+            return InstantiateLoadedComponents(ref setupEventObj);
         }
 
 
@@ -146,15 +154,11 @@ namespace Installables.All
             return Common.InstalledConfig.SetupComponents;
         }
 
-        /// <summary>
-        /// Returns null when the embedded list is empty. AreNewerComponentsAvailable then reads
-        /// .Length on that result after the installed check.
-        /// </summary>
         public ComponentConfig.Component[] GetAllEmbeddedComponents()
         {
             if (Common.EmbeddedConfig != null && Common.EmbeddedConfig.SetupComponents.Components.Length > 0)
                 return Common.EmbeddedConfig.SetupComponents.Components;
-            return null;
+            return new ComponentConfig.Component[0];
         }
         #endregion
 

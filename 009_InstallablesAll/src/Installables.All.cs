@@ -560,6 +560,24 @@ namespace Installables.All
         {
             s_PerformUninstallCompleted = false;
             s_PerformUninstallCompletedSuccessfully = false;
+            TStarter.StartThread(() =>
+            {
+                if (s_binaryInstaller == null)
+                    s_binaryInstaller = new GenericInstaller<Component_Binary_Manager>();
+                Boolean p_bBinaryIsUninstallNeeded = s_binaryInstaller.IsUninstallNeeded(ref s_SetupEvents, ComponentsSeperatedbySemiColonOrBlankForAll);
+                if (s_setupInstaller == null)
+                    s_setupInstaller = new GenericInstaller<Component_Setup_Manager>();
+                Boolean p_bSetupIsUninstallNeeded = s_setupInstaller.IsUninstallNeeded(ref s_SetupEvents, ComponentsSeperatedbySemiColonOrBlankForAll);
+                if (p_bBinaryIsUninstallNeeded || p_bSetupIsUninstallNeeded)
+                {
+                    s_SetupEvents.Raise_Before_Uninstall_Event();
+                    Boolean bBinarySecC = !p_bBinaryIsUninstallNeeded || s_binaryInstaller.Uninstall(ref s_SetupEvents, ComponentsSeperatedbySemiColonOrBlankForAll);
+                    Boolean bSetupSecC = !p_bSetupIsUninstallNeeded || s_setupInstaller.Uninstall(ref s_SetupEvents, ComponentsSeperatedbySemiColonOrBlankForAll);
+                    s_SetupEvents.Raise_After_Uninstall_Event();
+                    s_PerformUninstallCompletedSuccessfully = (bBinarySecC) ? (bSetupSecC) : (false);
+                }
+                s_PerformUninstallCompleted = true;
+            }, "PerformUninstall", System.Threading.ApartmentState.MTA, false, System.Threading.ThreadPriority.Normal);
         }
 
         /// <summary>
