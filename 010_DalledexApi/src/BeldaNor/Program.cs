@@ -1,5 +1,6 @@
 using System.ServiceProcess;
 using System.Runtime.CompilerServices;
+using BeldaNor.CALVEZA;
 
 namespace BeldaNor
 {

@@ -12,7 +12,7 @@ namespace BeldaNor.CALVEZA
     /// Every public getter reads the cached configuration on each access, so a Load with bReload
     /// picks up file changes without restarting.
     /// </summary>
-    public static class Configuration
+    public static partial class Configuration
     {
         #region Constant And Constant Variables
         private const string DEFAULT_REGISTRATION_HOST_N_PORT_URL = "http://mobile.vendor.example/mobile2/REGURL.htm";
@@ -22,6 +22,7 @@ namespace BeldaNor.CALVEZA
         private const string DEFAULT_DOWNLOAD_SETUP_URL = "http://mobile.vendor.example/mobile2/Setup.exe";
         private const string DEFAULT_DOWNLOAD_MINISETUP_URL = "http://mobile.vendor.example/mobile2/SetupMini.exe";
         private const string DEFAULT_DETERMINE_EXTERNAL_IP_ADDRESS_URL = "http://mobile.vendor.example/GetIP/default.aspx";
+        public const string AUTORUN_REG_LOC = "SOFTWARE\\SynoLin\\CALVEZA\\AutoRun";
         #endregion
         #region Constructors
         #endregion

@@ -6,7 +6,7 @@ namespace BeldaNor.CALVEZA
     /// <summary>
     /// This is just the class for easier access of all the appsettings
     /// </summary>
-    public static class Configuration
+    public static partial class Configuration
     {
         /// <summary>
         /// Every getter reads app settings on each access. A missing key returns null, except for
