@@ -85,7 +85,7 @@ namespace Registration2
                 if( ret.ErrorOccured )
                     Dalledex.Registration.Registration.Logger.Error( "Possible SQL query error when checking hosts for a given practice name.", ret.ErrorMsg );
 
-                return ret.IsValid;
+                return ret.IsValid && ret.GetScalarRetVal() != "0";
                 }
 
             return false;

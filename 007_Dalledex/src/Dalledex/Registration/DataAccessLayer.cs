@@ -45,7 +45,7 @@ namespace Dalledex.Registration
 		/// <returns>bool</returns>
 		internal static bool VerifyConnectivity()
 		{
-			SQLServerVersion version = null;
+			SQLServerVersion version;
 
 			// A version query is used only as a connectivity probe; the version itself is
 			// discarded.

@@ -28,7 +28,7 @@ namespace Dalledex.Registration
         /// </summary>
         protected override string __GetInterfaceName()
         {
-            return @"IRegistration";
+            return @"Registration";
         }
         
         public virtual Host GetApiHostMobile(String SystemApiKey)

@@ -30,7 +30,7 @@ namespace Dalledex.Registration {
     public Registration_AsyncProxy(String aUrl) : base (aUrl) { }
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     protected override string __GetInterfaceName() {
-      return "Registration_AsyncProxy";
+      return "Registration";
     }
     
     
