@@ -24,7 +24,7 @@ namespace Dalledex.Tests
 	{
 		public readonly string Dir = Path.Combine(Path.GetTempPath(), "mobileapi-" + Guid.NewGuid().ToString("N"));
 		public readonly string SubKey = @"SOFTWARE\DalledexTest-" + Guid.NewGuid().ToString("N");
-		public readonly int Port = FreePort();
+		public readonly int Port = GatewayFixture.FreePort();
 		public readonly Version ExeVersion;
 		readonly Process site;
 		Process server;
@@ -38,7 +38,7 @@ namespace Dalledex.Tests
 			foreach (string f in Directory.GetFiles(bin))
 				File.Copy(f, Path.Combine(app, Path.GetFileName(f)));
 			ExeVersion = AssemblyName.GetAssemblyName(Path.Combine(app, "BeldaNor.CALVEZA.exe")).Version;
-			int sitePort = FreePort();
+			int sitePort = GatewayFixture.FreePort();
 			string config = Path.Combine(app, "BeldaNor.CALVEZA.exe.config");
 			File.WriteAllText(config, File.ReadAllText(config).Replace("\"1945\"", "\"" + Port + "\"")
 				.Replace(@"SOFTWARE\SynoLin\CALVEZA", SubKey).Replace("127.0.0.1:8080", "127.0.0.1:" + sitePort));
@@ -79,15 +79,6 @@ namespace Dalledex.Tests
 			site.Dispose();
 			Registry.LocalMachine.DeleteSubKeyTree(SubKey, false);
 			Directory.Delete(Dir, true);
-		}
-
-		static int FreePort()
-		{
-			var l = new TcpListener(IPAddress.Loopback, 0);
-			l.Start();
-			int p = ((IPEndPoint)l.LocalEndpoint).Port;
-			l.Stop();
-			return p;
 		}
 
 		static void WaitForPort(int port)

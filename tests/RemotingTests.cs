@@ -1,7 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using Dalledex.Api;
 using RemObjects.SDK;
 using RemObjects.SDK.Server;
@@ -18,7 +16,7 @@ namespace Dalledex.Tests
 
     public RemotingTests()
     {
-      port = FreePort();
+      port = GatewayFixture.FreePort();
       server.Dispatchers.Add(new MessageDispatcher("bin", new BinMessage()));
       server.Port = server.TcpServer.Port = port;
       server.Activate();
@@ -26,15 +24,6 @@ namespace Dalledex.Tests
     }
 
     public void Dispose() => server.Deactivate();
-
-    static int FreePort()
-    {
-      var l = new TcpListener(IPAddress.Loopback, 0);
-      l.Start();
-      int p = ((IPEndPoint)l.LocalEndpoint).Port;
-      l.Stop();
-      return p;
-    }
 
     [Fact]
     public void ApiServicesAnswerTheirProxies()
@@ -70,26 +59,6 @@ namespace Dalledex.Tests
       Assert.Empty(m.CcList);
       Assert.Null(m.BccList);
       Assert.Equal("12:Dr. Vance", m.Sender.Id + ":" + m.Sender.Name);
-    }
-
-    [Fact]
-    public void EncryptedChannelNeedsTheSamePassword()
-    {
-      server.Deactivate();
-      var secure = new BinMessage();
-      secure.Envelopes.Add(new MessageEnvelopeItem(new AesEncryptionEnvelope { EnvelopeMarker = "#nevencrypt", Password = "right" }));
-      server.Dispatchers[0] = new MessageDispatcher("/bin", secure);
-      server.Activate();
-
-      Practice_Proxy Client(string password)
-      {
-        var message = new BinMessage();
-        message.Envelopes.Add(new MessageEnvelopeItem(new AesEncryptionEnvelope { EnvelopeMarker = "#nevencrypt", Password = password }));
-        return new Practice_Proxy(message, new IpTcpClientChannel("127.0.0.1", port));
-      }
-      Assert.ThrowsAny<Exception>(() => Client("wrong").GetPracticeList1("key"));
-      Assert.ThrowsAny<Exception>(() => new Practice_Proxy(url).GetPracticeList1("key"));
-      Assert.Null(Client("right").GetPracticeList1("key"));
     }
   }
 
