@@ -142,7 +142,7 @@ namespace Dalledex.Tests
 			{
 				Assert.True(RegistrationAPI.API.IsServerReachable("127.0.0.1", open));
 				Assert.True(gw.Proxy().IsClientReachable(key));
-				Assert.False(RegistrationAPI.API.IsServerReachable("127.0.0.1", (uint)GatewayFixture.FreePort()));
+				Assert.False(RegistrationAPI.API.IsServerReachable("127.0.0.1", 1));   // nothing listens on port 1
 				Assert.False(RegistrationAPI.API.IsServerReachable("127.0.0.1", (uint)gw.Port));   // the gateway's own port
 			}
 			finally { listener.Stop(); }

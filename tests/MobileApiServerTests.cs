@@ -56,7 +56,7 @@ namespace Dalledex.Tests
 		/// <summary>Publishes the remote version, starts the server and waits until its channel listens.</summary>
 		public void Start(Version remote)
 		{
-			File.WriteAllText(Path.Combine(Dir, "site/mobile2/PUBLISH.htm"), "Version=" + remote);
+			File.WriteAllText(Path.Combine(Dir, "site/mobile2/PUBLISH.htm"), remote.ToString());
 			var psi = new ProcessStartInfo("mono", "BeldaNor.CALVEZA.exe") { WorkingDirectory = Path.Combine(Dir, "app"), UseShellExecute = false };
 			psi.EnvironmentVariables["TMPDIR"] = Path.Combine(Dir, "tmp");
 			psi.EnvironmentVariables["HOME"] = Dir;

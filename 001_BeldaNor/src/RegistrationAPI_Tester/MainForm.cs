@@ -390,7 +390,7 @@ namespace RegistrationAPI_Tester
                 IPAddress ipAddress = IPAddress.Any;
                 uint port = 0;
                 bool bIsValidHostScreenReaderDetectableIP = (IPAddress.TryParse(IP, out ipAddress) && uint.TryParse(Port, out port) && port > 0 && Yaulw.Net.IPHostHelper.IsValidIPv4Address(ipAddress, false));
-                bIsValidHostScreenReaderDetectableIP = (bIsValidHostScreenReaderDetectableIP && ipAddress.ToString() != "255.255.255.255" && port >= 49000 && port <= 50000);
+                bIsValidHostScreenReaderDetectableIP = (bIsValidHostScreenReaderDetectableIP && ipAddress.ToString() != "255.255.255.255" && (port == INTERNAL_CHANNEL_PORT || (port >= 49000 && port <= 50000)));
                 return bIsValidHostScreenReaderDetectableIP;
             }
             return false;
@@ -421,6 +421,7 @@ namespace RegistrationAPI_Tester
                     dispTimer.Stop();
                     // End the Host Diagnostics completely
                     System.Windows.Forms.Application.Exit();
+                    return;
                 }
             }
             catch (Exception Any)
@@ -610,6 +611,7 @@ namespace RegistrationAPI_Tester
                     dispTimer.Stop();
                     // End the Host Diagnostics completely
                     System.Windows.Forms.Application.Exit();
+                    return;
                 }
             }
             catch (Exception Any)
