@@ -147,7 +147,6 @@ namespace RemObjects.SDK.Server
     public TcpServerSettings TcpServer { get; } = new TcpServerSettings();
     /// <summary>The same value as TcpServer.Port.</summary>
     public int Port { get => TcpServer.Port; set => TcpServer.Port = value; }
-    public bool Active => listener != null;
 
     void ISupportInitialize.BeginInit() { }
     void ISupportInitialize.EndInit() { }
