@@ -109,6 +109,8 @@ namespace Dalledex.Tests
 			Assert.Equal(("10.0.0.5", 49001, "Main St Clinic"), (wifi.host, wifi.port, wifi.practiceName));
 			Assert.Null(proxy.GetApiHostMobile("$NOSUCHKEY#S").host);
 			Assert.Contains(proxy.GetClients(false), c => c.systemApiKey == guid.ToString() && c.host.host == "127.0.0.1" && c.host.port == 49001);
+			Assert.True(new DB(gw.Sql.Credential()).ExecuteNonQuery("UPDATE clients SET [params] = 1").IsValid);
+			Assert.Contains(proxy.GetClients(true), c => c.systemApiKey == guid.ToString() && c.host.host == "10.0.0.5");
 			Assert.Equal(("127.0.0.1", gw.Port), (proxy.GetRegistrationServer(key).host, proxy.GetRegistrationServer(key).port));
 			Assert.True(RegistrationAPI.API.DoesServerHostGUIDExist(guid));
 			Assert.False(RegistrationAPI.API.DoesServerHostGUIDExist(Guid.NewGuid()));

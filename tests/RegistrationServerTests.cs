@@ -9,7 +9,7 @@ using Xunit;
 namespace Dalledex.Tests
 {
 	/// <summary>
-	/// The earlier gateway as its users start it, `mono RegistrationServer.exe`, from a temp copy of its output
+	/// The earlier gateway as its users start it, `mono-service --no-daemon RegistrationServer.exe`, from a temp copy of its output
 	/// folder with a config pointing at the SQL Server stand-in and a free port. It runs in a process of its own:
 	/// its service has the same name as the current gateway's, and services are found by name per process.
 	/// The current contract's proxy talks to it (the nine operations they share are the same on the wire).
@@ -29,7 +29,7 @@ namespace Dalledex.Tests
 			File.WriteAllText(Path.Combine(dir, "RegistrationServer.exe.config"), string.Format(@"<configuration><appSettings><add key=""Url"" value=""127.0.0.1""/>
 <add key=""Port"" value=""{0}""/><add key=""SQLServer"" value=""127.0.0.1,{1}""/><add key=""SQLInstance"" value=""""/><add key=""SQLDatabaseName"" value=""Registration""/>
 <add key=""SQLUsername"" value=""sa""/><add key=""SQLPassword"" value=""x""/></appSettings></configuration>", Port, Sql.Port));
-			server = Process.Start(new ProcessStartInfo("mono", "RegistrationServer.exe") { WorkingDirectory = dir, UseShellExecute = false });
+			server = Process.Start(new ProcessStartInfo("mono-service", "--no-daemon -l:RegistrationServer.lock RegistrationServer.exe") { WorkingDirectory = dir, UseShellExecute = false });
 			for (int i = 0; i < 150 && !Listening(); i++)   // the channel opens once SQL Server has answered
 				Thread.Sleep(100);
 		}

@@ -156,7 +156,7 @@ namespace Registration2
             IPAddress ip;
             if( !String.IsNullOrEmpty(url) && !System.Net.IPAddress.TryParse(url, out ip) )
                 {
-                if( IPHostHelper.IsValidIPv4Address(ip, false) )
+                if( !IPHostHelper.IsValidIPv4Address(ip, false) )
                     {
                     Dalledex.Registration.Registration.Logger.Error( "The internal address is not valid." );
                     return false;
@@ -165,7 +165,7 @@ namespace Registration2
 
             if( !String.IsNullOrEmpty(url_outside) && !System.Net.IPAddress.TryParse(url_outside, out ip) )
                 {
-                if( IPHostHelper.IsValidIPv4Address(ip, false) )
+                if( !IPHostHelper.IsValidIPv4Address(ip, false) )
                     {
                     Dalledex.Registration.Registration.Logger.Error( "The external address is not valid." );
                     return false;
@@ -228,7 +228,7 @@ VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{7}', '{7}', {6})
             IPAddress ip;
             if( !String.IsNullOrEmpty(url) && !System.Net.IPAddress.TryParse(url, out ip) )
                 {
-                if( IPHostHelper.IsValidIPv4Address(ip, false) )
+                if( !IPHostHelper.IsValidIPv4Address(ip, false) )
                     {
                     Dalledex.Registration.Registration.Logger.Error( "The internal address is not valid." );
                     return false;
@@ -237,7 +237,7 @@ VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{7}', '{7}', {6})
 
             if( !String.IsNullOrEmpty(url_outside) && !System.Net.IPAddress.TryParse(url_outside, out ip)  )
                 {
-                if( IPHostHelper.IsValidIPv4Address(ip, false) )
+                if( !IPHostHelper.IsValidIPv4Address(ip, false) )
                     {
                     Dalledex.Registration.Registration.Logger.Error( "The address for UpdateClient is not valid." );
                     return false;
@@ -286,7 +286,7 @@ VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{7}', '{7}', {6})
             {
             String sqlQuery = String.Format( @"SELECT [practice], [host], [host_outside], [port], [uuid]
                                                FROM clients
-                                               WHERE params & (CONVERT( sql_variant, POWER( 2, {0} ) ) ) = {0}", (isInside == true) ? (1) : (0) );
+                                               WHERE params & (CONVERT( sql_variant, POWER( 2, 0 ) ) ) = {0}", (isInside == true) ? (1) : (0) );
             DBRetVal ret = db.FillDataTable( sqlQuery );
             if( ret.IsValid )
                 {

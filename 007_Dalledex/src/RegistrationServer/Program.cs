@@ -21,9 +21,12 @@ namespace RegistrationServer
 				new RegistrationService()
 			};
 			RegistrationService service = (RegistrationService)(ServicesToRun[0]);
-			// Runs the service in the foreground through DebugStart instead of handing it to the
-			// service control manager.
-			service.DebugStart(null);
+			// Started from a console, the service runs in the foreground through DebugStart; started
+			// by the service control manager, it is handed to it.
+			if (Environment.UserInteractive)
+				service.DebugStart(null);
+			else
+				ServiceBase.Run(ServicesToRun);
 		}
 		
 		

@@ -132,11 +132,10 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
       System.String hostGUID = __Message.ReadAnsiString("hostGUID");
       System.String newServerName = __Message.ReadAnsiString("newServerName");
       ((IRegistration)__Instance).ServerHasBeenUpdated(hostGUID, newServerName);
-      // The reply frame is still built, but roNoResponse below means the caller receives nothing
-      // back. This makes the call one-way.
+      // The empty reply frame goes back, so the waiting caller returns.
       __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "ServerHasBeenUpdated" + "Response");
       __Message.FinalizeMessage();
-      __oResponseOptions = ResponseOptions.roNoResponse;
+      __oResponseOptions = ResponseOptions.roDefault;
    }
 
    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

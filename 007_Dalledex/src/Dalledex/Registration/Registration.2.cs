@@ -278,11 +278,14 @@ namespace Dalledex.Registration
 				{
 					client.Connect(externalIP, server.Port);
 					result = true;
-					client.Close();
 				}
 				catch (Exception ex)
 				{
                     RegistrationServer.RegistrationService.s_RegistrationService.EventLog.WriteEntry(String.Format("IsServerReachable Error: {0} for IP {1} and Port {2}", ex.Message, server.ExternalIP, server.Port), EventLogEntryType.Error);
+				}
+				finally
+				{
+					client.Close();
 				}
 			}
 
