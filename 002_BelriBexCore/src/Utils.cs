@@ -390,7 +390,7 @@ namespace BelriBex.Core
 		{
 			int daynumber = (int)date.DayOfWeek;	// 0 index Sundays are 0, Mondays are 1
 
-			return date.AddDays(7 - daynumber);
+			return date.AddDays(6 - daynumber);
 		}
 
 		public static DateTime FirstDayOfNextMonth(DateTime date)
