@@ -30,7 +30,7 @@ namespace Dalledex.Tests
     {
       Assert.Null(new Practice_Proxy(url).GetPracticeList1("key"));
       Assert.True(new Schedule_Proxy(url).AddAppointment1("key", new AppointmentInfo1 { Id = 3, Reason = "checkup" }));
-      // one-way invokers (NoAutoresponse, roNoResponse): the waiting proxy still returns
+      // methods with no result: the waiting proxy returns
       new Patient_Proxy(url).AddNote("key", 1, 2, new PatientNoteInfo1());
       new Provider_Proxy(url).SendMessage("key", new MessageInfo1());
 

@@ -108,9 +108,8 @@ namespace Dalledex.Api {
                 ((Dalledex.Api.IProvider)(__Instance)).SendMessage(apiKey, message);
                 __Message.InitializeResponseMessage(((RemObjects.SDK.IChannel)(__ServerChannelInfo)), "DalledexApi", "Provider", "SendMessageResponse");
                 __Message.FinalizeMessage();
-                // No response is returned for a send, so the message finalized above is not
-                // delivered and the client cannot learn here whether the send failed.
-                __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roNoResponse;
+                // The empty response finalized above goes back, so the waiting caller returns.
+                __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
             finally {
                 ((System.IDisposable)(__disposer)).Dispose();

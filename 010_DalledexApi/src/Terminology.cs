@@ -590,9 +590,8 @@ namespace Dalledex.Api
         // record even without a body.
         __Message.FinalizeMessage();
 
-        // NoAutoresponse means the channel does not send this message back automatically, unlike
-        // every other method here.
-        __oResponseOptions = global::RemObjects.SDK.Server.ResponseOptions.NoAutoresponse;
+        // The empty response is sent back like every other method's, so the waiting caller returns.
+        __oResponseOptions = global::RemObjects.SDK.Server.ResponseOptions.Autoresponse;
       }
       finally
       {
