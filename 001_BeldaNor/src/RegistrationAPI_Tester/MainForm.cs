@@ -251,7 +251,7 @@ namespace RegistrationAPI_Tester
                 IPAddress detectedExternalIP = IPAddress.None;
                 if (IPAddress.TryParse(API.GetExternalIP(), out detectedExternalIP))
                 {
-                    if (IsOnSynoLinNetwork || detectedExternalIP == IPAddress.None)
+                    if (IsOnSynoLinNetwork || IPAddress.None.Equals(detectedExternalIP))
                     {
                         textExternalIP.Text = NOT_AVAILABLE;    // Not needed on the SynoLin Network, because it uses internal IP and IP is permanent    
                     }
@@ -279,7 +279,7 @@ namespace RegistrationAPI_Tester
                 textDetectedInternalIP.Text = IpHelp.GetFirstLocalIPAddress().ToString();
 
                 detectedExternalIP = IpHelp.GetExternalIP();
-                if (IsOnSynoLinNetwork || detectedExternalIP == IPAddress.None)
+                if (IsOnSynoLinNetwork || IPAddress.None.Equals(detectedExternalIP))
                 {
                     textDetectedExternalIP.Text = NOT_AVAILABLE;  // Not needed on the SynoLin Network, because it uses internal IP and IP is permanent
                 }
@@ -524,7 +524,7 @@ namespace RegistrationAPI_Tester
                 }
                 else
                 {
-                    bool bIsValidIPAddress = ValidIPandPort(textDetectedExternalIP.Text, textExternalPort.Text);
+                    bool bIsValidIPAddress = ValidIPandPort(textExternalIP.Text, textExternalPort.Text);
                     if (bIsValidIPAddress)
                     {
                         bool bAPIServerIsReachable = Regi.IsServerReachable(textExternalIP.Text, uint.Parse(textExternalPort.Text));
