@@ -97,5 +97,35 @@ namespace Dalledex.Tests
 			Assert.Contains(208, ret.GetAllErrorNumbers);
 			Assert.Contains("no_table", ret.ErrorMsg);
 		}
+
+		[Fact]
+		public void Transaction_RollsBackEarlierStepsWhenALaterStepFails()
+		{
+			TransactionStep insert = (prev, d) => d.ExecuteNonQuery("INSERT INTO [Hosts_Guids] ([SystemApiKey],[Host_Guid],[Port],[Practice_Name]) VALUES ('tx','tx',1,'tx')");
+			DBRetVal ret = db.StartTransaction(new TransactionStep[] { insert, (prev, d) => d.ExecuteScalar("SELECT [uuid] FROM no_table") });
+			Assert.Contains(208, ret.GetAllErrorNumbers);
+			Assert.False(db.ExecuteScalar("Select [ID] From [Hosts_Guids] Where [Host_Guid] = 'tx'").IsValid);
+			Assert.False(db.StartTransaction(new TransactionStep[] { insert }).ErrorOccured);
+			Assert.True(db.ExecuteScalar("Select [ID] From [Hosts_Guids] Where [Host_Guid] = 'tx'").IsValid);
+		}
+
+		[Fact]
+		public void FailureOutsideSqlServer_GivesErrorWithItsCause_AlsoInATransaction()
+		{
+			DBMSIndParameter[] port = { new DBMSIndParameter("@port", 49001u) };   // SqlClient takes no UInt32
+			Assert.Contains("UInt32", db.ExecuteScalar("SELECT @port", port).ErrorMsg);
+			Assert.Contains("UInt32", db.StartTransaction(new TransactionStep[] { (prev, d) => d.ExecuteScalar("SELECT @port", port) }).ErrorMsg);
+		}
+
+		[Fact]
+		public void TableExists_AndConnectionCheckWithoutDatabase()
+		{
+			Assert.False(SQLServerTable.TableExists(sql.Credential(), "Hosts_Guids", out bool exists).ErrorOccured);
+			Assert.True(exists);
+			SQLServerTable.TableExists(sql.Credential(), "No_Such_Table", out exists);
+			Assert.False(exists);
+			Assert.False(SQLServerGeneral.SQLServerCheckConnection(sql.Credential(""), 5, out bool canConnect).ErrorOccured);
+			Assert.True(canConnect);
+		}
 	}
 }

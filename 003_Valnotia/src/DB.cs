@@ -6,7 +6,8 @@ namespace Valnotia
 {
     /// <summary>
     /// Runs SQL against the system named by an IConnectDb; every call opens its own connection and
-    /// disposes it before returning.
+    /// disposes it before returning, except the steps of StartTransaction, which share the one it
+    /// opens.
     /// </summary>
     public class DB
     {
@@ -48,12 +49,12 @@ namespace Valnotia
             DBRetVal RetVal = new DBRetVal();
             try
             {
-                // The connection is created per call from the DBType and connection string;
-                // nothing is pooled or shared in this class.
-                using (System.Data.Common.DbConnection DbConnection = DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString))
+                // The connection is created per call from the DBType and connection string; only
+                // the DB that StartTransaction hands its steps uses that call's open connection.
+                using (System.Data.Common.DbConnection DbConnection = (_DbConnection == null) ? DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString) : null)
                 {
-                    DbConnection.Open();
-                    using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
+                    DbConnection?.Open();
+                    using (System.Data.Common.DbCommand DbCommand = (DbConnection ?? _DbConnection).CreateCommand())
                     {
                         DbCommand.CommandText = SqlCommandText;
                         // CommandTimeout is only touched when the connection object supports it;
@@ -85,10 +86,10 @@ namespace Valnotia
             DBRetVal RetVal = new DBRetVal();
             try
             {
-                using (System.Data.Common.DbConnection DbConnection = DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString))
+                using (System.Data.Common.DbConnection DbConnection = (_DbConnection == null) ? DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString) : null)
                 {
-                    DbConnection.Open();
-                    using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
+                    DbConnection?.Open();
+                    using (System.Data.Common.DbCommand DbCommand = (DbConnection ?? _DbConnection).CreateCommand())
                     {
                         DbCommand.CommandText = SqlCommandText;
                         if (_ConnectionStrObj.SupportsTimeouts)
@@ -120,10 +121,10 @@ namespace Valnotia
             DBRetVal RetVal = new DBRetVal();
             try
             {
-                using (System.Data.Common.DbConnection DbConnection = DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString))
+                using (System.Data.Common.DbConnection DbConnection = (_DbConnection == null) ? DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString) : null)
                 {
-                    DbConnection.Open();
-                    using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
+                    DbConnection?.Open();
+                    using (System.Data.Common.DbCommand DbCommand = (DbConnection ?? _DbConnection).CreateCommand())
                     {
                         DbCommand.CommandText = SqlText;
                         if (_ConnectionStrObj.SupportsTimeouts)
@@ -148,10 +149,10 @@ namespace Valnotia
             DBRetVal RetVal = new DBRetVal();
             try
             {
-                using (System.Data.Common.DbConnection DbConnection = DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString))
+                using (System.Data.Common.DbConnection DbConnection = (_DbConnection == null) ? DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString) : null)
                 {
-                    DbConnection.Open();
-                    using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
+                    DbConnection?.Open();
+                    using (System.Data.Common.DbCommand DbCommand = (DbConnection ?? _DbConnection).CreateCommand())
                     {
                         DbCommand.CommandText = SqlText;
                         if (_ConnectionStrObj.SupportsTimeouts)
@@ -182,10 +183,10 @@ namespace Valnotia
             DBRetVal RetVal = new DBRetVal();
             try
             {
-                using (System.Data.Common.DbConnection DbConnection = DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString))
+                using (System.Data.Common.DbConnection DbConnection = (_DbConnection == null) ? DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString) : null)
                 {
-                    DbConnection.Open();
-                    using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
+                    DbConnection?.Open();
+                    using (System.Data.Common.DbCommand DbCommand = (DbConnection ?? _DbConnection).CreateCommand())
                     {
                         DbCommand.CommandText = SqlText;
                         if (_ConnectionStrObj.SupportsTimeouts)
@@ -217,10 +218,10 @@ namespace Valnotia
             DBRetVal RetVal = new DBRetVal();
             try
             {
-                using (System.Data.Common.DbConnection DbConnection = DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString))
+                using (System.Data.Common.DbConnection DbConnection = (_DbConnection == null) ? DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString) : null)
                 {
-                    DbConnection.Open();
-                    using (System.Data.Common.DbCommand DbCommand = DbConnection.CreateCommand())
+                    DbConnection?.Open();
+                    using (System.Data.Common.DbCommand DbCommand = (DbConnection ?? _DbConnection).CreateCommand())
                     {
                         DbCommand.CommandText = SqlText;
                         if (_ConnectionStrObj.SupportsTimeouts)
@@ -252,16 +253,24 @@ namespace Valnotia
 
         /// <summary>
         /// Runs the steps in order, handing each the previous step's result; the first step gets an
-        /// empty DBRetVal.
+        /// empty DBRetVal. The steps share one connection and one database transaction, committed
+        /// when no step reports an error and rolled back otherwise.
         /// </summary>
         public DBRetVal StartTransaction(TransactionStep[] transactionSteps)
         {
             DBRetVal RetVal = new DBRetVal();
+            // Each step gets a new DB on the same connection object that runs on the connection
+            // opened here, inside the transaction begun here.
+            DB db = new DB(this._ConnectionStrObj);
             try
             {
-                // Each step gets a new DB on the same connection object; steps still open their
-                // own connections, so they do not share a database transaction.
-                DB db = new DB(this._ConnectionStrObj);
+                db._DbConnection = DBMS.CreateDbConnection(_ConnectionStrObj.DBType, _ConnectionStrObj.ConnectionString);
+                db._DbConnection.Open();
+                DBRetVal TransactionRetVal = db.ExecuteNonQuery("BEGIN TRANSACTION");
+                if (TransactionRetVal.ErrorOccured)
+                {
+                    return TransactionRetVal;
+                }
                 foreach (TransactionStep TransactionStep in transactionSteps)
                 {
                     RetVal = TransactionStep(RetVal, db);
@@ -272,12 +281,23 @@ namespace Valnotia
                         break;
                     }
                 }
+                // A failed commit is returned in place of the last step's result.
+                TransactionRetVal = db.ExecuteNonQuery(RetVal.ErrorOccured ? "ROLLBACK TRANSACTION" : "COMMIT TRANSACTION");
+                if (TransactionRetVal.ErrorOccured && !RetVal.ErrorOccured)
+                {
+                    RetVal = TransactionRetVal;
+                }
             }
             catch (Exception e)
             {
-                // An exception thrown by a step replaces the result with an error DBRetVal, and
-                // the remaining steps are skipped.
+                // An exception thrown by a step replaces the result with an error DBRetVal, the
+                // remaining steps are skipped and the transaction is rolled back.
+                db.ExecuteNonQuery("ROLLBACK TRANSACTION");
                 RetVal = DBMS.CreateErrorDBRetVal(_ConnectionStrObj.DBType, e);
+            }
+            finally
+            {
+                db._DbConnection?.Dispose();
             }
             return RetVal;
         }

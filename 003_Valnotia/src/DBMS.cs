@@ -9,7 +9,8 @@ namespace Valnotia
 {
 	/// <summary>
 	/// Factory for engine-specific ADO.NET objects. Only SQL_SERVER produces objects. Every other
-	/// engine, or an engine that SystemAvailable reports missing, yields null or nothing.
+	/// engine, or an engine that SystemAvailable reports missing, yields null or nothing, but
+	/// still an error result.
 	/// </summary>
 	internal static class DBMS
 	{
@@ -111,8 +112,8 @@ namespace Valnotia
 		}
 
 		/// <summary>
-		/// Returns null unless the engine is SQL_SERVER and the exception is a SqlException.
-		/// Callers must handle the null.
+		/// A SqlException on SQL_SERVER keeps its error numbers; any other exception, or another
+		/// engine, gives an error with the exception's message and HResult as its number.
 		/// </summary>
 		internal static DBRetVal CreateErrorDBRetVal(DBSystem dbsystem, Exception e)
 		{
@@ -172,7 +173,7 @@ namespace Valnotia
 					}
 					break;
 			}
-			return dbRetVal;
+			return dbRetVal ?? new DBRetVal(e.HResult, e.Message, null);
 		}
 
 		/// <summary>

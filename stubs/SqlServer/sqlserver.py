@@ -34,6 +34,8 @@ def convert(typ, x):
 def translate(sql):
     """Turns the T-SQL forms the project's SQL uses into SQLite."""
     sql = re.sub(r'\bCONVERT\s*\(\s*(\w+(?:\s*\(\s*\d+\s*\))?)\s*,', r"CONVERT('\1',", sql, flags=re.I)
+    sql = re.sub(r'\bsys\.tables\b', "(SELECT name FROM sqlite_master WHERE type = 'table')", sql, flags=re.I)
+    sql = re.sub(r'\bsys\.databases\b', '(SELECT name FROM temp.databases)', sql, flags=re.I)   # master and those logged in to
     sql = re.sub(r'\bINT\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)', 'INTEGER', sql, flags=re.I)
     m = re.match(r'(?:\s|--[^\n]*\n)*CREATE\s+TRIGGER\s+(\w+)\s+ON\s+(\w+)\s+INSTEAD\s+OF\s+(\w+)\s+AS\s+(.*?);?\s*$', sql, re.I | re.S)
     if m:   # a T-SQL trigger's inserted/deleted tables become the row's NEW/OLD values
@@ -132,6 +134,8 @@ class Handler(socketserver.StreamRequestHandler):
         self.size = struct.unpack_from('<I', data, 8)[0] or 4096
         off, n = struct.unpack_from('<HH', data, 68)
         database = data[off:off + 2 * n].decode('utf-16-le') or 'master'
+        with LOCK:
+            DB.execute('INSERT OR IGNORE INTO temp.databases VALUES (?)', (database,))
         ack = token(0xAD, b'\x01' + bytes([0x73, 0x0B, 0, 3]) + bvarchar('Microsoft SQL Server') + bytes([10, 50, 0x17, 0x70]))
         return (envchange(1, bvarchar(database), bvarchar('master')) + envchange(7, b'\x05' + COLLATION, b'\0') + ack
                 + envchange(4, bvarchar(str(self.size)), bvarchar('4096')) + done())
@@ -163,6 +167,7 @@ def main():
     DB = sqlite3.connect(sys.argv[2], check_same_thread=False, isolation_level=None)
     DB.create_function('CONVERT', 2, convert)
     DB.create_function('POWER', 2, lambda a, b: None if a is None or b is None else a ** b)
+    DB.executescript("CREATE TEMP TABLE databases (name TEXT PRIMARY KEY); INSERT INTO databases VALUES ('master');")
     DB.create_function('SERVERPROPERTY', 1, lambda p: VERSION if str(p).lower() == 'productversion' else None)
     if not DB.execute('SELECT 1 FROM sqlite_master').fetchone():
         for path in sys.argv[3:]:

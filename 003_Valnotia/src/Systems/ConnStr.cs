@@ -43,7 +43,7 @@ namespace Valnotia.Systems {
                     }
                 }
                 // Not found.
-                return true;
+                return false;
             }
             return false;
         }

@@ -65,7 +65,7 @@ namespace Valnotia.Systems.SQLCE
             DBRetVal res = db.ExecuteScalar(sql);
 
             // Existence is taken from the validity of the scalar result, not from its value.
-            bExists = !res.IsValid;
+            bExists = res.IsValid;
 
             return res;
         }

@@ -41,8 +41,8 @@ namespace Valnotia.Systems.SQLServer
 
             try
             {
-                // Enum.Parse throws when no member matches the scaled number; the exception text
-                // is returned as the error.
+                // Enum.Parse throws only for text that is neither a member name nor a number; a
+                // scaled number with no member (e.g. 110) is returned as that number.
                 version = (SQLServerVersion)Enum.Parse(typeof(SQLServerVersion), verNumeric.ToString());
             }
             catch (Exception ex)
@@ -260,8 +260,8 @@ namespace Valnotia.Systems.SQLServer
 
         /// <summary>
         /// Connects without a database and lists all databases, using the given connection timeout.
-        /// The connection counts only if that list is not empty and contains the chosen database,
-        /// compared without regard to case.
+        /// The connection counts only if that list is not empty and, when a valid database name is
+        /// chosen, contains it, compared without regard to case.
         /// </summary>
         public static DBError SQLServerCheckConnection(IConnectDb credential, uint nConnectionTimeout, out bool CanConnect)
         {
@@ -288,7 +288,7 @@ namespace Valnotia.Systems.SQLServer
             if (CanConnect)
             {
                 err = Validation.IsValidDatabaseName(credential.DBMS.Database);
-                if (!dbErr.ErrorOccured)
+                if (!err.ErrorOccured)
                 {
                     bool found = false;
                     foreach (string DB in Databases)
@@ -418,6 +418,7 @@ namespace Valnotia.Systems.SQLServer
                     sc = new System.ServiceProcess.ServiceController(serviceName, strServer);
                 }
 
+                using (sc)
                 if (sc.Status != System.ServiceProcess.ServiceControllerStatus.Running)
                 {
                     sc.Start();
@@ -484,6 +485,7 @@ namespace Valnotia.Systems.SQLServer
                     sc = new System.ServiceProcess.ServiceController(serviceName, strServer);
                 }
 
+                using (sc)
                 if (sc.Status != System.ServiceProcess.ServiceControllerStatus.Stopped)
                 {
                     sc.Stop();

@@ -242,8 +242,8 @@ namespace Valnotia.Systems.SQLServer
             DB db = DB.Create(credential);
             DBRetVal RetVal = db.ExecuteScalar(strCmd);
 
-            // bExists is set to the negation of RetVal.IsValid after the scalar query.
-            bExists = !RetVal.IsValid;
+            // The table exists when the scalar query fetched its name.
+            bExists = RetVal.IsValid;
             return RetVal;
         }
 
