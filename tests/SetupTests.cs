@@ -81,6 +81,25 @@ namespace Dalledex.Tests
 			}
 		}
 
+		// The shipped embedded config lists no components: with a binary component recorded as
+		// installed, neither manager finds anything newer to load.
+		[Fact]
+		public void EmptyEmbeddedConfig_NothingNewerToLoad()
+		{
+			SetupEvents events = new SetupEvents();
+			Common.InstalledConfig.BinaryComponents.AddUpdateComponent(Ok, "1.0", "");
+			try
+			{
+				Assert.True(new Component_Binary_Manager().AreNewerComponentsAvailable());
+				Assert.Empty(new Component_Binary_Manager().GetNewerComponents(ref events));
+				Assert.Empty(new Component_Setup_Manager().GetNewerComponents(ref events));
+			}
+			finally
+			{
+				Common.InstalledConfig.BinaryComponents.RemoveComponent(Ok);
+			}
+		}
+
 		// The relay runs as a service through Yaulw's ServiceW (services.list beside Yaulw.dll),
 		// started and stopped by the setup's own service calls.
 		[Fact]

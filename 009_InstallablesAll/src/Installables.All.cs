@@ -169,7 +169,9 @@ namespace Installables.All
         {
             if (Directory.Exists(FolderNPath))
             {
-                String cacls_output = String.Format("cacls \"{0}\" /t /e /g {1}:f", FolderNPath, UserOrGroup);
+                String cacls_output;
+                using (Process cacls = Process.Start(new ProcessStartInfo("cacls", String.Format("\"{0}\" /t /e /g \"{1}\":f", FolderNPath, UserOrGroup)) { UseShellExecute = false, RedirectStandardOutput = true }))
+                    cacls_output = cacls.StandardOutput.ReadToEnd();
                 if (cacls_output.Contains("Invalid arguments."))
                     return false;
                 return true;
@@ -220,6 +222,8 @@ namespace Installables.All
                     rgKey = Registry.LocalMachine.OpenSubKey(@"Software\Wow6432Node\Welnenix", false);
                     bHasWelnenixRegistryKey = (rgKey != null);
                 }
+                if (rgKey != null)
+                    rgKey.Close();
             }
             catch (Exception)
             {
@@ -626,7 +630,7 @@ namespace Installables.All
 
         ~GenericInstaller()
         {
-            Dispose(true);
+            Dispose(false);
         }
 
         /// <summary>
