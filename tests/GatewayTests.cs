@@ -80,6 +80,7 @@ namespace Dalledex.Tests
 		public void Stop() => channel.Deactivate();
 	}
 
+	[Collection("CALVEZA API client")]
 	public class GatewayTests : IClassFixture<GatewayFixture>
 	{
 		readonly GatewayFixture gw;

@@ -89,7 +89,7 @@ namespace Dalledex.Tests
 		}
 	}
 
-	/// <summary>Dalledex.CALVEZA.Api.API is one static client: its tests must not run beside each other.</summary>
+	/// <summary>Dalledex.CALVEZA.Api.API and RegistrationAPI.API are static clients: their tests must not run beside each other.</summary>
 	[CollectionDefinition("CALVEZA API client")]
 	public class CalvezaApiClientCollection { }
 
