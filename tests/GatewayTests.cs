@@ -42,11 +42,15 @@ namespace Dalledex.Tests
 			return p;
 		}
 
-		public Registration_Proxy Proxy(string password = "5F875B40-8633-42BE-BCBF-6BBF3E25D057")
+		public Registration_Proxy Proxy(string password = "5F875B40-8633-42BE-BCBF-6BBF3E25D057") => new Registration_Proxy(Message(password), new IpTcpClientChannel("127.0.0.1", Port, "/bin"));
+
+		public Registration_AsyncProxy AsyncProxy() => new Registration_AsyncProxy(Message("5F875B40-8633-42BE-BCBF-6BBF3E25D057"), new IpTcpClientChannel("127.0.0.1", Port, "/bin"));
+
+		static BinMessage Message(string password)
 		{
 			var message = new BinMessage();
 			message.Envelopes.Add(new MessageEnvelopeItem(new AesEncryptionEnvelope { EnvelopeMarker = "#nevencrypt", Password = password }));
-			return new Registration_Proxy(message, new IpTcpClientChannel("127.0.0.1", Port, "/bin"));
+			return message;
 		}
 
 		public void Dispose()
@@ -115,6 +119,8 @@ namespace Dalledex.Tests
 			Assert.Equal(("127.0.0.1", gw.Port), (proxy.GetRegistrationServer(key).host, proxy.GetRegistrationServer(key).port));
 			Assert.True(RegistrationAPI.API.DoesServerHostGUIDExist(guid));
 			Assert.False(RegistrationAPI.API.DoesServerHostGUIDExist(Guid.NewGuid()));
+			var async = gw.AsyncProxy();
+			Assert.True(async.EndDoesServerHostGUIDExist(async.BeginDoesServerHostGUIDExist(guid.ToString(), null, null)));
 		}
 
 		[Fact]
