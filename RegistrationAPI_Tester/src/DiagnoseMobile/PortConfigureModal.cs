@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using RegistrationAPI_Tester;
 
-using W = Yaulw.WinForms.MsgBox;
+using Yaulw.WinForms;
 
 namespace DiagnoseMobile
 {
@@ -29,7 +29,7 @@ namespace DiagnoseMobile
             uint port = 0;
             if (!uint.TryParse(textExternalPort.Text, out port) || port < 49000 || port > 50000)
             {
-                W.ShowError(this, "Port not valid", String.Format("The external Port must be between 49000 and 50000, not '{0}'.", textExternalPort.Text), MessageBoxButtons.OK);
+                MsgBox.ShowError(this, "Port not valid", String.Format("The external Port must be between 49000 and 50000, not '{0}'.", textExternalPort.Text), MessageBoxButtons.OK);
                 return;
             }
             KeyValueConfigurationCollection settings = ConfigurationManager.OpenExeConfiguration(MainForm.curRunningDirectory + MainForm.MOBILE_API_SERVICE_EXE).AppSettings.Settings;

@@ -3,7 +3,7 @@ using System.Configuration;
 using System.Windows.Forms;
 using RegistrationAPI_Tester;
 
-using W = Yaulw.WinForms.MsgBox;
+using Yaulw.WinForms;
 using Cnfg = BeldaNor.CALVEZA.Configuration;
 using Regi = RegistrationAPI.API;
 
@@ -35,7 +35,7 @@ namespace DiagnoseMobile
             int port = 0;
             if (String.IsNullOrEmpty(textHost.Text) || !int.TryParse(textPort.Text, out port) || port <= 0)
             {
-                W.ShowError(this, "Gateway not valid", String.Format("The Gateway host '{0}' or Port '{1}' is invalid.", textHost.Text, textPort.Text), MessageBoxButtons.OK);
+                MsgBox.ShowError(this, "Gateway not valid", String.Format("The Gateway host '{0}' or Port '{1}' is invalid.", textHost.Text, textPort.Text), MessageBoxButtons.OK);
                 return;
             }
             System.Configuration.Configuration config = ConfigurationManager.OpenExeConfiguration(MainForm.curRunningDirectory + MainForm.MOBILE_API_SERVICE_EXE);

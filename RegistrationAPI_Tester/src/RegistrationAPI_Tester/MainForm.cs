@@ -11,18 +11,15 @@ using System.Security.Permissions;
 using System.Configuration;
 using System.Diagnostics;
 
-using Hws = Yaulw.Process.ServiceW;
-using Ws = Yaulw.Net.WCHelper;
-using IpHelp = Yaulw.Net.IPHostHelper;
-using W = Yaulw.WinForms.MsgBox;
-using YawSpecAssem = Yaulw.Assembly.AssemblyW.SpecializedAssemblyInfo;
-using T = Yaulw.Thread;
+using Yaulw.Process;
+using Yaulw.Net;
+using Yaulw.WinForms;
+using Yaulw.Tools;
+using Yaulw.Installer;
+using static Yaulw.Assembly.AssemblyW;
 using Cnfg = BeldaNor.CALVEZA.Configuration;
 using Regi = RegistrationAPI.API;
 using API = Dalledex.CALVEZA.Api.API;
-using P = Yaulw.Tools.PathNaming;
-using Prcs = Yaulw.Process.ProcessW;
-using Yw = Yaulw.Installer.Common;
 
 
 namespace RegistrationAPI_Tester
@@ -39,8 +36,8 @@ namespace RegistrationAPI_Tester
         internal const string VALVAREN_HOST_TO_CHECK_ON_VALVAREN_NETWORK = "intranet-fs.corp.example";
         internal const string NOT_AVAILABLE = "N/A";
 
-        static private string MiniSetupFileNameNPath { get { return P.PathEndsWithSlash(Path.GetTempPath()) + "SetupMini.exe"; } }
-        static private string SetupFileNameNPath { get { return P.PathEndsWithSlash(Path.GetTempPath()) + "Setup.exe"; } }
+        static private string MiniSetupFileNameNPath { get { return PathNaming.PathEndsWithSlash(Path.GetTempPath()) + "SetupMini.exe"; } }
+        static private string SetupFileNameNPath { get { return PathNaming.PathEndsWithSlash(Path.GetTempPath()) + "Setup.exe"; } }
 
 		private Yaulw.Thread.TTimerDisp dispTimer;
 
@@ -149,7 +146,7 @@ namespace RegistrationAPI_Tester
 
         internal static Version FetchOnlineVerion()
         {
-            string strGetVersion = Ws.ScreenScrapeFromURL(Cnfg.CHECK_VERSION_URL);
+            string strGetVersion = WCHelper.ScreenScrapeFromURL(Cnfg.CHECK_VERSION_URL);
             if (!string.IsNullOrEmpty(strGetVersion))
             {
                 strGetVersion = strGetVersion.Replace("\n", "");
@@ -196,7 +193,7 @@ namespace RegistrationAPI_Tester
                 lblPracticeNumbers.Text = "";
                 lblGatewaySuccess.Text = "";
 
-                if (!IpHelp.HasConnection())
+                if (!IPHostHelper.HasConnection())
                 {
                     SetServiceStatusBad("Network Disconnected");
                     return;
@@ -205,7 +202,7 @@ namespace RegistrationAPI_Tester
                 TimeSpan ts = DateTime.Now - LastTimeServiceWasStarted;
                 bool bEnableStartStopButton = (ts.TotalMinutes >= 2);   // Can't stop until 2 minutes after starting
 
-                bool bIsServiceRunning = Hws.IsServiceRunning(MOBILE_API_SERVICE_NAME);
+                bool bIsServiceRunning = ServiceW.IsServiceRunning(MOBILE_API_SERVICE_NAME);
                 if (!bIsServiceRunning)
                 {
                     SetServiceStatusBad("Service not running");
@@ -276,9 +273,9 @@ namespace RegistrationAPI_Tester
                 lblServiceVersion.Text = API.GetAPIVersion();
                 EnableButtonIfServiceIsOutOfDate();
 
-                textDetectedInternalIP.Text = IpHelp.GetFirstLocalIPAddress().ToString();
+                textDetectedInternalIP.Text = IPHostHelper.GetFirstLocalIPAddress().ToString();
 
-                detectedExternalIP = IpHelp.GetExternalIP();
+                detectedExternalIP = IPHostHelper.GetExternalIP();
                 if (IsOnSynoLinNetwork || IPAddress.None.Equals(detectedExternalIP))
                 {
                     textDetectedExternalIP.Text = NOT_AVAILABLE;  // Not needed on the SynoLin Network, because it uses internal IP and IP is permanent
@@ -361,7 +358,7 @@ namespace RegistrationAPI_Tester
 				Cnfg.Load(false);
 				Yaulw.Net.IPHostHelper.WHAT_IS_MY_IP_AUTOMATION_URL = Cnfg.DETERMINE_EXTERNAL_IP_ADDRESS_URL;
 				curRunningDirectory = Yaulw.Tools.PathNaming.PathEndsWithSlash(
-                    Path.GetDirectoryName(YawSpecAssem.GetAssemblyFileNameNPath(Yaulw.Assembly.AssemblyW.AssemblyST.Executing)));
+                    Path.GetDirectoryName(SpecializedAssemblyInfo.GetAssemblyFileNameNPath(Yaulw.Assembly.AssemblyW.AssemblyST.Executing)));
                 IsOnSynoLinNetwork = Yaulw.Net.IPHostHelper.CanResolveHost(VALVAREN_HOST_TO_CHECK_ON_VALVAREN_NETWORK, true);
                 lblIsOnSynolinNetwork.Visible = IsOnSynoLinNetwork;
 
@@ -372,7 +369,7 @@ namespace RegistrationAPI_Tester
                 CheckServiceStatus();
 
 				TimeSpan TimerResolution = TimeSpan.FromSeconds(15);
-				dispTimer = new T.TTimerDisp(ElapsedEventHandler, (int) TimerResolution.TotalMilliseconds, true); 
+				dispTimer = new Yaulw.Thread.TTimerDisp(ElapsedEventHandler, (int) TimerResolution.TotalMilliseconds, true); 
 			}
 			catch(Exception exp)
 			{
@@ -410,14 +407,14 @@ namespace RegistrationAPI_Tester
                 }
                 catch (Exception e1)
                 {
-                    W.ShowError(this, "Updating the Service failed", String.Format("Failed to delete temporary setup file '{0}'. Please delete the file Manually.", MainForm.MiniSetupFileNameNPath), MessageBoxButtons.OK);
+                    MsgBox.ShowError(this, "Updating the Service failed", String.Format("Failed to delete temporary setup file '{0}'. Please delete the file Manually.", MainForm.MiniSetupFileNameNPath), MessageBoxButtons.OK);
                     return;
                 }
 
-                if (Ws.DownloadFileFromURL(Cnfg.DOWNLOAD_MINISETUP_URL, MainForm.MiniSetupFileNameNPath, true) && File.Exists(MainForm.MiniSetupFileNameNPath))
+                if (WCHelper.DownloadFileFromURL(Cnfg.DOWNLOAD_MINISETUP_URL, MainForm.MiniSetupFileNameNPath, true) && File.Exists(MainForm.MiniSetupFileNameNPath))
                 {
-                    Yw.StopService(MainForm.MOBILE_API_SERVICE_NAME, 30); // force it to be stopped                    
-                    Yw.PSetupSpwan(MainForm.MiniSetupFileNameNPath, "", false);
+                    Common.StopService(MainForm.MOBILE_API_SERVICE_NAME, 30); // force it to be stopped                    
+                    Common.PSetupSpwan(MainForm.MiniSetupFileNameNPath, "", false);
                     dispTimer.Stop();
                     // End the Host Diagnostics completely
                     System.Windows.Forms.Application.Exit();
@@ -428,7 +425,7 @@ namespace RegistrationAPI_Tester
             {
             }
             
-            W.ShowError(this, "Updating the Service failed",
+            MsgBox.ShowError(this, "Updating the Service failed",
                 String.Format("Failed to download the file to update the service, please download and install manually: '{0}'", Cnfg.DOWNLOAD_MINISETUP_URL), MessageBoxButtons.OK);
             
         }
@@ -441,7 +438,7 @@ namespace RegistrationAPI_Tester
                 bool bIsRegistered = Regi.DoesServerHostGUIDExist(new Guid(textHostGUID.Text));
                 if (!bIsRegistered)
                 {
-                    W.ShowInfo(this, "No Practices associated with the Server Host Guid", "No Practices have been associated with the SynoLin Mobile Gateway. Use Help->Mobile About to retrieve an Api Key and Api Code for a practice to register a practice with the SynoLin Mobile Gateway", MessageBoxButtons.OK);
+                    MsgBox.ShowInfo(this, "No Practices associated with the Server Host Guid", "No Practices have been associated with the SynoLin Mobile Gateway. Use Help->Mobile About to retrieve an Api Key and Api Code for a practice to register a practice with the SynoLin Mobile Gateway", MessageBoxButtons.OK);
                     return;
                 }
 
@@ -455,16 +452,16 @@ namespace RegistrationAPI_Tester
                             INTERNAL_CHANNEL_PORT);
                         if (bSuccessUpdatingIPInformation)
                         {
-                            W.ShowInfo(this, "Update IP Successful", "Updating the local IP succeeded with the SynoLin Mobile Gateway. You are located on the SynoLin Network.", MessageBoxButtons.OK);
+                            MsgBox.ShowInfo(this, "Update IP Successful", "Updating the local IP succeeded with the SynoLin Mobile Gateway. You are located on the SynoLin Network.", MessageBoxButtons.OK);
                         }
                         else
                         {
-                            W.ShowError(this, "Update IP Failed", "Updating the local IP failed with the SynoLin Mobile Gateway. You are located on the SynoLin Network.", MessageBoxButtons.OK);
+                            MsgBox.ShowError(this, "Update IP Failed", "Updating the local IP failed with the SynoLin Mobile Gateway. You are located on the SynoLin Network.", MessageBoxButtons.OK);
                         }
                     }
                     else
                     {
-                        W.ShowError(this, "Internal IP or Port not valid", String.Format("The internal IP or the Port are invalid internal IP:{0} on Port:{1}",
+                        MsgBox.ShowError(this, "Internal IP or Port not valid", String.Format("The internal IP or the Port are invalid internal IP:{0} on Port:{1}",
                                                                                             textDetectedInternalIP.Text, INTERNAL_CHANNEL_PORT.ToString()), MessageBoxButtons.OK);
                     }
                 }                
@@ -479,11 +476,11 @@ namespace RegistrationAPI_Tester
                             uint.Parse(textExternalPort.Text));
                         if (bSuccessUpdatingIPInformation)
                         {
-                            W.ShowInfo(this, "Update IPs Successful", "Updating the local IP and external IP succeeded with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
+                            MsgBox.ShowInfo(this, "Update IPs Successful", "Updating the local IP and external IP succeeded with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
                         }
                         else
                         {
-                            W.ShowError(this, "Update IPs Failed", "Updating the local IP and external IP failed with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
+                            MsgBox.ShowError(this, "Update IPs Failed", "Updating the local IP and external IP failed with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
                         }
                     }
                     else if (bIsValidIPAddress) // Externalip was never set, but localip was set and Port was set, so update localip
@@ -494,23 +491,23 @@ namespace RegistrationAPI_Tester
                         INTERNAL_CHANNEL_PORT);
                         if (bSuccessUpdatingIPInformation)
                         {
-                            W.ShowInfo(this, "Update IP Successful", "Updating the local IP succeeded with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
+                            MsgBox.ShowInfo(this, "Update IP Successful", "Updating the local IP succeeded with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
                         }
                         else
                         {
-                            W.ShowError(this, "Update IP Failed", "Updating the local IP failed with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
+                            MsgBox.ShowError(this, "Update IP Failed", "Updating the local IP failed with the SynoLin Mobile Gateway.", MessageBoxButtons.OK);
                         }
                     }
                     else
                     {
-                        W.ShowError(this, "External IP/Internal IP/ or Port not valid", String.Format("The external IP / internal IP or the Port are invalid external IP:{0} internal IP:{1} on Port:{2}",
+                        MsgBox.ShowError(this, "External IP/Internal IP/ or Port not valid", String.Format("The external IP / internal IP or the Port are invalid external IP:{0} internal IP:{1} on Port:{2}",
                                                                                             textExternalIP.Text, textDetectedInternalIP.Text, textExternalPort.Text), MessageBoxButtons.OK);
                     }
                 }
             }
             catch (Exception Anyexception)
             {
-                W.ShowError(this, "Update IP Exception Thrown", Anyexception.Message, MessageBoxButtons.OK);
+                MsgBox.ShowError(this, "Update IP Exception Thrown", Anyexception.Message, MessageBoxButtons.OK);
             }
 		}
         
@@ -520,7 +517,7 @@ namespace RegistrationAPI_Tester
             {
                 if (IsOnSynoLinNetwork)
                 {
-                    W.ShowInfo(this, "SynoLin Network", "Server won't be accessible from the Internet. You are located on the SynoLin Network.", MessageBoxButtons.OK);
+                    MsgBox.ShowInfo(this, "SynoLin Network", "Server won't be accessible from the Internet. You are located on the SynoLin Network.", MessageBoxButtons.OK);
                 }
                 else
                 {
@@ -530,23 +527,23 @@ namespace RegistrationAPI_Tester
                         bool bAPIServerIsReachable = Regi.IsServerReachable(textExternalIP.Text, uint.Parse(textExternalPort.Text));
                         if (bAPIServerIsReachable)
                         {
-                            W.ShowInfo(this, "Communication Success", (String.Format("SynoLin's Mobile Gateway successfully communicated with IP:{0} on Port:{1}", textExternalIP.Text, textExternalPort.Text)), MessageBoxButtons.OK);
+                            MsgBox.ShowInfo(this, "Communication Success", (String.Format("SynoLin's Mobile Gateway successfully communicated with IP:{0} on Port:{1}", textExternalIP.Text, textExternalPort.Text)), MessageBoxButtons.OK);
                         }
                         else
                         {
-                            W.ShowError(this, "Communication Failed", (String.Format("SynoLin's Mobile Gateway was unsuccessful in communicating with IP:{0} on Port:{1}", textExternalIP.Text, textExternalPort.Text)), MessageBoxButtons.OK);
+                            MsgBox.ShowError(this, "Communication Failed", (String.Format("SynoLin's Mobile Gateway was unsuccessful in communicating with IP:{0} on Port:{1}", textExternalIP.Text, textExternalPort.Text)), MessageBoxButtons.OK);
                         }
                     }
                     else
                     {
-                        W.ShowError(this, "External IP or Port not valid", String.Format("The external IP or the external Port are invalid IP:{0} on Port:{1} and can't be verified via Mobile Gateway",
+                        MsgBox.ShowError(this, "External IP or Port not valid", String.Format("The external IP or the external Port are invalid IP:{0} on Port:{1} and can't be verified via Mobile Gateway",
                                                                                             textExternalIP.Text, textExternalPort.Text), MessageBoxButtons.OK);
                     }
                 }
             }
             catch (Exception Anyexception)
             {
-                W.ShowError(this, "ServerReachable Exception Thrown", Anyexception.Message, MessageBoxButtons.OK);
+                MsgBox.ShowError(this, "ServerReachable Exception Thrown", Anyexception.Message, MessageBoxButtons.OK);
             }
         }
 
@@ -556,26 +553,26 @@ namespace RegistrationAPI_Tester
             if (bStartService)
             {
                 LastTimeServiceWasStarted = DateTime.Now;
-                bool bDidStart = Hws.StartService(MOBILE_API_SERVICE_NAME,240);
+                bool bDidStart = ServiceW.StartService(MOBILE_API_SERVICE_NAME,240);
                 if (bDidStart)
                 {
-                    W.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service successfully started.", MessageBoxButtons.OK);
+                    MsgBox.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service successfully started.", MessageBoxButtons.OK);
                 }
                 else
                 {
-                    W.ShowError(this, MOBILE_API_SERVICE_NAME, "The service start was unsuccessful.", MessageBoxButtons.OK);
+                    MsgBox.ShowError(this, MOBILE_API_SERVICE_NAME, "The service start was unsuccessful.", MessageBoxButtons.OK);
                 }
             }
             else
             {
-                bool bDidStop = Hws.StopService(MOBILE_API_SERVICE_NAME, true, 240);
+                bool bDidStop = ServiceW.StopService(MOBILE_API_SERVICE_NAME, true, 240);
                 if (bDidStop)
                 {
-                    W.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service successfully stopped.", MessageBoxButtons.OK);
+                    MsgBox.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service successfully stopped.", MessageBoxButtons.OK);
                 }
                 else
                 {
-                    W.ShowError(this, MOBILE_API_SERVICE_NAME, "The service stop was unsuccessful.", MessageBoxButtons.OK);
+                    MsgBox.ShowError(this, MOBILE_API_SERVICE_NAME, "The service stop was unsuccessful.", MessageBoxButtons.OK);
                 }
             }
             CheckServiceStatus();
@@ -585,7 +582,7 @@ namespace RegistrationAPI_Tester
         {
             try
             {
-                DialogResult result = W.ShowInfo(this, "Do you want to continue?", 
+                DialogResult result = MsgBox.ShowInfo(this, "Do you want to continue?", 
                     String.Format("You are about to delete the '{0}' and download the complete setup.exe online from:'{1}' and then re-install it. The download may take some time, depending on the speed of your internet connection.", 
                     MOBILE_API_SERVICE_NAME, Cnfg.DOWNLOAD_SETUP_URL), MessageBoxButtons.YesNo);
                 if (result != DialogResult.Yes)
@@ -600,14 +597,14 @@ namespace RegistrationAPI_Tester
                 }
                 catch (Exception e1)
                 {
-                    W.ShowError(this, "Reinstalling the Service failed", String.Format("Failed to delete temporary setup file '{0}'. Please delete the file Manually.", MainForm.SetupFileNameNPath), MessageBoxButtons.OK);
+                    MsgBox.ShowError(this, "Reinstalling the Service failed", String.Format("Failed to delete temporary setup file '{0}'. Please delete the file Manually.", MainForm.SetupFileNameNPath), MessageBoxButtons.OK);
                     return;
                 }
 
-                if (Ws.DownloadFileFromURL(Cnfg.DOWNLOAD_SETUP_URL, MainForm.SetupFileNameNPath, true) && File.Exists(MainForm.SetupFileNameNPath))
+                if (WCHelper.DownloadFileFromURL(Cnfg.DOWNLOAD_SETUP_URL, MainForm.SetupFileNameNPath, true) && File.Exists(MainForm.SetupFileNameNPath))
                 {
-                    Yw.StopService(MOBILE_API_SERVICE_NAME, 30); // force it to be stopped
-                    Yw.PSetupSpwan(SetupFileNameNPath, "", false);
+                    Common.StopService(MOBILE_API_SERVICE_NAME, 30); // force it to be stopped
+                    Common.PSetupSpwan(SetupFileNameNPath, "", false);
                     dispTimer.Stop();
                     // End the Host Diagnostics completely
                     System.Windows.Forms.Application.Exit();
@@ -618,7 +615,7 @@ namespace RegistrationAPI_Tester
             {
             }
 
-            W.ShowError(this, "Reinstalling the Service failed",
+            MsgBox.ShowError(this, "Reinstalling the Service failed",
                 String.Format("Failed to download the file to update the service, please download and install manually: '{0}'", Cnfg.DOWNLOAD_SETUP_URL), MessageBoxButtons.OK);
 
         }
@@ -633,11 +630,11 @@ namespace RegistrationAPI_Tester
             DialogResult result = modal.ShowDialog(this);
             if (result != DialogResult.Cancel)
             {
-                bool bDidRestart = Hws.RestartService(MOBILE_API_SERVICE_NAME, true, 240, 2);
+                bool bDidRestart = ServiceW.RestartService(MOBILE_API_SERVICE_NAME, true, 240, 2);
                 if (bDidRestart)
-                    W.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service restart successful.", MessageBoxButtons.OK);
+                    MsgBox.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service restart successful.", MessageBoxButtons.OK);
                 else
-                    W.ShowError(this, MOBILE_API_SERVICE_NAME, "The service restart unsuccessful.", MessageBoxButtons.OK);
+                    MsgBox.ShowError(this, MOBILE_API_SERVICE_NAME, "The service restart unsuccessful.", MessageBoxButtons.OK);
                 CheckServiceStatus();
             }
         }
@@ -651,11 +648,11 @@ namespace RegistrationAPI_Tester
             DialogResult result = modal.ShowDialog(this);
             if (result != DialogResult.Cancel)
             {
-                bool bDidRestart = Hws.RestartService(MOBILE_API_SERVICE_NAME, true, 240, 2);
+                bool bDidRestart = ServiceW.RestartService(MOBILE_API_SERVICE_NAME, true, 240, 2);
                 if (bDidRestart)
-                    W.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service restart successful.", MessageBoxButtons.OK);
+                    MsgBox.ShowInfo(this, MOBILE_API_SERVICE_NAME, "The service restart successful.", MessageBoxButtons.OK);
                 else
-                    W.ShowError(this, MOBILE_API_SERVICE_NAME, "The service restart unsuccessful.", MessageBoxButtons.OK);
+                    MsgBox.ShowError(this, MOBILE_API_SERVICE_NAME, "The service restart unsuccessful.", MessageBoxButtons.OK);
 
                 CheckServiceStatus();
             }
