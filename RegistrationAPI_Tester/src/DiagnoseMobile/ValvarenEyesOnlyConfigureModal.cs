@@ -4,8 +4,8 @@ using System.Windows.Forms;
 using RegistrationAPI_Tester;
 
 using Yaulw.WinForms;
-using Cnfg = BeldaNor.CALVEZA.Configuration;
-using Regi = RegistrationAPI.API;
+using Configuration = BeldaNor.CALVEZA.Configuration;
+using Gateway = RegistrationAPI.API;
 
 namespace DiagnoseMobile
 {
@@ -26,8 +26,8 @@ namespace DiagnoseMobile
         public ValvarenEyesOnlyConfigureModal()
         {
             InitializeComponent();
-            textHost.Text = Cnfg.REGISTRATION_HOST_URL;
-            textPort.Text = Cnfg.REGISTRATION_CHANNEL_PORT.ToString();
+            textHost.Text = Configuration.REGISTRATION_HOST_URL;
+            textPort.Text = Configuration.REGISTRATION_CHANNEL_PORT.ToString();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -44,8 +44,8 @@ namespace DiagnoseMobile
             config.AppSettings.Settings.Remove("REGISTRATION_CHANNEL_PORT");
             config.AppSettings.Settings.Add("REGISTRATION_CHANNEL_PORT", port.ToString());
             config.Save(ConfigurationSaveMode.Modified);
-            Cnfg.Load(true);
-            Regi.SetNetworkSettings(Cnfg.REGISTRATION_HOST_URL, (uint)Cnfg.REGISTRATION_CHANNEL_PORT);
+            Configuration.Load(true);
+            Gateway.SetNetworkSettings(Configuration.REGISTRATION_HOST_URL, (uint)Configuration.REGISTRATION_CHANNEL_PORT);
             this.DialogResult = DialogResult.OK;
         }
 

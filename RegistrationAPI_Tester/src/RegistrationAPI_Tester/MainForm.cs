@@ -17,8 +17,8 @@ using Yaulw.WinForms;
 using Yaulw.Tools;
 using Yaulw.Installer;
 using static Yaulw.Assembly.AssemblyW;
-using Cnfg = BeldaNor.CALVEZA.Configuration;
-using Regi = RegistrationAPI.API;
+using Configuration = BeldaNor.CALVEZA.Configuration;
+using Gateway = RegistrationAPI.API;
 using API = Dalledex.CALVEZA.Api.API;
 
 
@@ -146,7 +146,7 @@ namespace RegistrationAPI_Tester
 
         internal static Version FetchOnlineVerion()
         {
-            string strGetVersion = WCHelper.ScreenScrapeFromURL(Cnfg.CHECK_VERSION_URL);
+            string strGetVersion = WCHelper.ScreenScrapeFromURL(Configuration.CHECK_VERSION_URL);
             if (!string.IsNullOrEmpty(strGetVersion))
             {
                 strGetVersion = strGetVersion.Replace("\n", "");
@@ -302,7 +302,7 @@ namespace RegistrationAPI_Tester
                 // check connection from Valvaren Cloud Gateway
                 if (!string.IsNullOrEmpty(textHostGUID.Text))
                 {
-                    bool bIsRegistered = Regi.DoesServerHostGUIDExist(new Guid(textHostGUID.Text));
+                    bool bIsRegistered = Gateway.DoesServerHostGUIDExist(new Guid(textHostGUID.Text));
                     if (bIsRegistered)
                     {
                         lblGatewaySuccess.Text = "Success";
@@ -355,8 +355,8 @@ namespace RegistrationAPI_Tester
 			// get Connection string data	
 			try
 			{
-				Cnfg.Load(false);
-				Yaulw.Net.IPHostHelper.WHAT_IS_MY_IP_AUTOMATION_URL = Cnfg.DETERMINE_EXTERNAL_IP_ADDRESS_URL;
+				Configuration.Load(false);
+				Yaulw.Net.IPHostHelper.WHAT_IS_MY_IP_AUTOMATION_URL = Configuration.DETERMINE_EXTERNAL_IP_ADDRESS_URL;
 				curRunningDirectory = Yaulw.Tools.PathNaming.PathEndsWithSlash(
                     Path.GetDirectoryName(SpecializedAssemblyInfo.GetAssemblyFileNameNPath(Yaulw.Assembly.AssemblyW.AssemblyST.Executing)));
                 IsOnSynoLinNetwork = Yaulw.Net.IPHostHelper.CanResolveHost(VALVAREN_HOST_TO_CHECK_ON_VALVAREN_NETWORK, true);
@@ -364,7 +364,7 @@ namespace RegistrationAPI_Tester
 
                 // Gateway
                 API.SetNetworkSettings(IPAddress.Loopback.ToString(), INTERNAL_CHANNEL_PORT);
-				Regi.SetNetworkSettings(Cnfg.REGISTRATION_HOST_URL, (uint) Cnfg.REGISTRATION_CHANNEL_PORT);
+				Gateway.SetNetworkSettings(Configuration.REGISTRATION_HOST_URL, (uint) Configuration.REGISTRATION_CHANNEL_PORT);
 
                 CheckServiceStatus();
 
@@ -411,7 +411,7 @@ namespace RegistrationAPI_Tester
                     return;
                 }
 
-                if (WCHelper.DownloadFileFromURL(Cnfg.DOWNLOAD_MINISETUP_URL, MainForm.MiniSetupFileNameNPath, true) && File.Exists(MainForm.MiniSetupFileNameNPath))
+                if (WCHelper.DownloadFileFromURL(Configuration.DOWNLOAD_MINISETUP_URL, MainForm.MiniSetupFileNameNPath, true) && File.Exists(MainForm.MiniSetupFileNameNPath))
                 {
                     Common.StopService(MainForm.MOBILE_API_SERVICE_NAME, 30); // force it to be stopped                    
                     Common.PSetupSpwan(MainForm.MiniSetupFileNameNPath, "", false);
@@ -426,7 +426,7 @@ namespace RegistrationAPI_Tester
             }
             
             MsgBox.ShowError(this, "Updating the Service failed",
-                String.Format("Failed to download the file to update the service, please download and install manually: '{0}'", Cnfg.DOWNLOAD_MINISETUP_URL), MessageBoxButtons.OK);
+                String.Format("Failed to download the file to update the service, please download and install manually: '{0}'", Configuration.DOWNLOAD_MINISETUP_URL), MessageBoxButtons.OK);
             
         }
 
@@ -435,7 +435,7 @@ namespace RegistrationAPI_Tester
             try
             {
                 // check first to see if this host_guid has any active keys attached to it, without it, there is No point in continuing
-                bool bIsRegistered = Regi.DoesServerHostGUIDExist(new Guid(textHostGUID.Text));
+                bool bIsRegistered = Gateway.DoesServerHostGUIDExist(new Guid(textHostGUID.Text));
                 if (!bIsRegistered)
                 {
                     MsgBox.ShowInfo(this, "No Practices associated with the Server Host Guid", "No Practices have been associated with the SynoLin Mobile Gateway. Use Help->Mobile About to retrieve an Api Key and Api Code for a practice to register a practice with the SynoLin Mobile Gateway", MessageBoxButtons.OK);
@@ -447,7 +447,7 @@ namespace RegistrationAPI_Tester
                     bool bIsValidIPAddress = ValidIPandPort(textDetectedInternalIP.Text, INTERNAL_CHANNEL_PORT.ToString());
                     if (bIsValidIPAddress)
                     {
-                        bool bSuccessUpdatingIPInformation = Regi.UpdateServer(new System.Guid(textHostGUID.Text),
+                        bool bSuccessUpdatingIPInformation = Gateway.UpdateServer(new System.Guid(textHostGUID.Text),
                             textDetectedInternalIP.Text, string.Empty,
                             INTERNAL_CHANNEL_PORT);
                         if (bSuccessUpdatingIPInformation)
@@ -471,7 +471,7 @@ namespace RegistrationAPI_Tester
                     bool bIsValidIPAddress = ValidIPandPort(textDetectedInternalIP.Text, INTERNAL_CHANNEL_PORT.ToString());
                     if (bIsValidExternalIPAddress && bIsValidIPAddress != false)
                     {
-                        bool bSuccessUpdatingIPInformation = Regi.UpdateServer(new System.Guid(textHostGUID.Text),
+                        bool bSuccessUpdatingIPInformation = Gateway.UpdateServer(new System.Guid(textHostGUID.Text),
                             textDetectedInternalIP.Text, textDetectedExternalIP.Text,
                             uint.Parse(textExternalPort.Text));
                         if (bSuccessUpdatingIPInformation)
@@ -486,7 +486,7 @@ namespace RegistrationAPI_Tester
                     else if (bIsValidIPAddress) // Externalip was never set, but localip was set and Port was set, so update localip
                     {
                         // execute this if external or internal IP is missing
-                        bool bSuccessUpdatingIPInformation = Regi.UpdateServer(new System.Guid(textHostGUID.Text),
+                        bool bSuccessUpdatingIPInformation = Gateway.UpdateServer(new System.Guid(textHostGUID.Text),
                         textDetectedInternalIP.Text, string.Empty,
                         INTERNAL_CHANNEL_PORT);
                         if (bSuccessUpdatingIPInformation)
@@ -524,7 +524,7 @@ namespace RegistrationAPI_Tester
                     bool bIsValidIPAddress = ValidIPandPort(textExternalIP.Text, textExternalPort.Text);
                     if (bIsValidIPAddress)
                     {
-                        bool bAPIServerIsReachable = Regi.IsServerReachable(textExternalIP.Text, uint.Parse(textExternalPort.Text));
+                        bool bAPIServerIsReachable = Gateway.IsServerReachable(textExternalIP.Text, uint.Parse(textExternalPort.Text));
                         if (bAPIServerIsReachable)
                         {
                             MsgBox.ShowInfo(this, "Communication Success", (String.Format("SynoLin's Mobile Gateway successfully communicated with IP:{0} on Port:{1}", textExternalIP.Text, textExternalPort.Text)), MessageBoxButtons.OK);
@@ -584,7 +584,7 @@ namespace RegistrationAPI_Tester
             {
                 DialogResult result = MsgBox.ShowInfo(this, "Do you want to continue?", 
                     String.Format("You are about to delete the '{0}' and download the complete setup.exe online from:'{1}' and then re-install it. The download may take some time, depending on the speed of your internet connection.", 
-                    MOBILE_API_SERVICE_NAME, Cnfg.DOWNLOAD_SETUP_URL), MessageBoxButtons.YesNo);
+                    MOBILE_API_SERVICE_NAME, Configuration.DOWNLOAD_SETUP_URL), MessageBoxButtons.YesNo);
                 if (result != DialogResult.Yes)
                     return; // Don't continue, User decided to bail out
 
@@ -601,7 +601,7 @@ namespace RegistrationAPI_Tester
                     return;
                 }
 
-                if (WCHelper.DownloadFileFromURL(Cnfg.DOWNLOAD_SETUP_URL, MainForm.SetupFileNameNPath, true) && File.Exists(MainForm.SetupFileNameNPath))
+                if (WCHelper.DownloadFileFromURL(Configuration.DOWNLOAD_SETUP_URL, MainForm.SetupFileNameNPath, true) && File.Exists(MainForm.SetupFileNameNPath))
                 {
                     Common.StopService(MOBILE_API_SERVICE_NAME, 30); // force it to be stopped
                     Common.PSetupSpwan(SetupFileNameNPath, "", false);
@@ -616,7 +616,7 @@ namespace RegistrationAPI_Tester
             }
 
             MsgBox.ShowError(this, "Reinstalling the Service failed",
-                String.Format("Failed to download the file to update the service, please download and install manually: '{0}'", Cnfg.DOWNLOAD_SETUP_URL), MessageBoxButtons.OK);
+                String.Format("Failed to download the file to update the service, please download and install manually: '{0}'", Configuration.DOWNLOAD_SETUP_URL), MessageBoxButtons.OK);
 
         }
 
