@@ -96,7 +96,7 @@ namespace RegistrationAPI_Tester
 			InitializeComponent();
 		}
 
-		private void ElapsedEventHandler(object sender, ElapsedEventArgs e)
+		private void dispTimer_Elapsed(object sender, ElapsedEventArgs e)
 		{
 			System.Timers.Timer t = (System.Timers.Timer)sender;
 			t.Enabled = false;
@@ -369,7 +369,7 @@ namespace RegistrationAPI_Tester
                 CheckServiceStatus();
 
 				TimeSpan TimerResolution = TimeSpan.FromSeconds(15);
-				dispTimer = new Yaulw.Thread.TTimerDisp(ElapsedEventHandler, (int) TimerResolution.TotalMilliseconds, true); 
+				dispTimer = new Yaulw.Thread.TTimerDisp(dispTimer_Elapsed, (int) TimerResolution.TotalMilliseconds, true); 
 			}
 			catch(Exception exp)
 			{
@@ -386,9 +386,9 @@ namespace RegistrationAPI_Tester
             {
                 IPAddress ipAddress = IPAddress.Any;
                 uint port = 0;
-                bool bIsValidHostScreenReaderDetectableIP = (IPAddress.TryParse(IP, out ipAddress) && uint.TryParse(Port, out port) && port > 0 && Yaulw.Net.IPHostHelper.IsValidIPv4Address(ipAddress, false));
-                bIsValidHostScreenReaderDetectableIP = (bIsValidHostScreenReaderDetectableIP && ipAddress.ToString() != "255.255.255.255" && (port == INTERNAL_CHANNEL_PORT || (port >= 49000 && port <= 50000)));
-                return bIsValidHostScreenReaderDetectableIP;
+                bool bIsValidIPandPort = (IPAddress.TryParse(IP, out ipAddress) && uint.TryParse(Port, out port) && port > 0 && Yaulw.Net.IPHostHelper.IsValidIPv4Address(ipAddress, false));
+                bIsValidIPandPort = (bIsValidIPandPort && ipAddress.ToString() != "255.255.255.255" && (port == INTERNAL_CHANNEL_PORT || (port >= 49000 && port <= 50000)));
+                return bIsValidIPandPort;
             }
             return false;
         }
