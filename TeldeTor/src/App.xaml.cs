@@ -15,7 +15,7 @@ namespace TeldeTor
 	/// </summary>
 	public partial class App : Application
 	{
-		internal CMDline _cmdline = new CMDline((Type)typeof(CMDlineOptions), (Type)typeof(CMDlineFlags));
+		internal CMDline _cmdline = new CMDline(typeof(CMDlineOptions), typeof(CMDlineFlags));
 
 		private enum CMDlineOptions
 		{

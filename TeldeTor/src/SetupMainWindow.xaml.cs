@@ -212,8 +212,8 @@ namespace TeldeTor
 
 		private void btnMainButton_Click(object sender, RoutedEventArgs e)
 		{
-			Button st = (Button)sender;
-			if (st.Content.ToString() == "Continue" && _bIsInstall)
+			Button button = (Button)sender;
+			if (button.Content.ToString() == "Continue" && _bIsInstall)
 			{
 				_AllowWindowClosing = true;
 				this.Close();
