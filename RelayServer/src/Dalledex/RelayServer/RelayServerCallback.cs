@@ -185,8 +185,8 @@ namespace Dalledex.RelayServer {
             {
                 // Get parameters sent from the server
                 System.String SessionID=__Message.ReadAnsiString("SessionID");
-                // The boxed result of Read is cast through object to reach the enum.
-                ActionFetch actionType=(ActionFetch)(object)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
+                // Read returns the enum boxed as object; the cast unboxes it.
+                ActionFetch actionType=(ActionFetch)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
                 System.Xml.XmlNode actionParams=__Message.ReadXml("actionParams");
         
                 // Register disposable objects
@@ -221,7 +221,7 @@ namespace Dalledex.RelayServer {
                 // Get parameters sent from the server
                 System.String SessionID=__Message.ReadAnsiString("SessionID");
                 // The enum is not range checked; unknown values reach the handlers as they are.
-                ActionFetch actionType=(ActionFetch)(object)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
+                ActionFetch actionType=(ActionFetch)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
                 System.Xml.XmlNode actionParams=__Message.ReadXml("actionParams");
         
                 // Register disposable objects
@@ -254,8 +254,8 @@ namespace Dalledex.RelayServer {
             {
                 // Get parameters sent from the server
                 System.String SessionID=__Message.ReadAnsiString("SessionID");
-                // Cast through object because Read returns a boxed value.
-                ActionFetch actionType=(ActionFetch)(object)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
+                // Read returns a boxed value, unboxed here to the enum.
+                ActionFetch actionType=(ActionFetch)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
                 System.Xml.XmlNode actionParams=__Message.ReadXml("actionParams");
         
                 // Register disposable objects
@@ -290,7 +290,7 @@ namespace Dalledex.RelayServer {
                 System.String SessionID=__Message.ReadAnsiString("SessionID");
                 // The field is named fetchType here, not actionType; the name has to match the
                 // writer.
-                ActionFetch fetchType=(ActionFetch)(object)__Message.Read("fetchType", typeof(ActionFetch), StreamingFormat.Default);
+                ActionFetch fetchType=(ActionFetch)__Message.Read("fetchType", typeof(ActionFetch), StreamingFormat.Default);
                 System.Xml.XmlNode fetchParams=__Message.ReadXml("fetchParams");
         
                 // Register disposable objects

@@ -119,9 +119,9 @@ namespace Dalledex.RelayServer {
             {
                 // read message parameters from the request
                 System.String SessionID = __Message.ReadAnsiString("SessionID");
-                // The enum comes back boxed from the generic Read, so it is cast through object
-                // before the ActionFetch cast.
-                ActionFetch actionType = (ActionFetch)(object)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
+                // The enum comes back boxed from the generic Read, so it is unboxed by the
+                // ActionFetch cast.
+                ActionFetch actionType = (ActionFetch)__Message.Read("actionType", typeof(ActionFetch), StreamingFormat.Default);
                 System.Boolean Success = __Message.ReadBoolean("Success");
                 // ErrorString is read even when Success is true; the sender always writes it,
                 // possibly as null or empty.
@@ -157,7 +157,7 @@ namespace Dalledex.RelayServer {
                 System.String SessionID = __Message.ReadAnsiString("SessionID");
                 // A value outside the declared members still casts without error; the enum is not
                 // range checked here.
-                ActionFetch fetchType = (ActionFetch)(object)__Message.Read("fetchType", typeof(ActionFetch), StreamingFormat.Default);
+                ActionFetch fetchType = (ActionFetch)__Message.Read("fetchType", typeof(ActionFetch), StreamingFormat.Default);
                 System.Boolean Success = __Message.ReadBoolean("Success");
                 System.String ErrorString = __Message.ReadAnsiString("ErrorString");
                 // The fetched data arrives as one XML node and may be null when the fetch failed.
