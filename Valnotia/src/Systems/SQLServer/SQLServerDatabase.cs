@@ -316,11 +316,11 @@ namespace Valnotia.Systems.SQLServer
 			{
 				// Error 1801 blocks the attach fallback. Only 1802, 5170 or 3092 returned without
 				// 1801 enable it.
-				if (!dbRetVal.GetAllErrorNumbers.Contains(1801))
+				if (!dbRetVal.GetAllErrorNumbers.Contains(ErrorConst.ERROR_DB_ALREADY_EXISTS))
 				{
-					if (dbRetVal.GetAllErrorNumbers.Contains(1802) ||
-						dbRetVal.GetAllErrorNumbers.Contains(5170) ||
-						dbRetVal.GetAllErrorNumbers.Contains(3092))
+					if (dbRetVal.GetAllErrorNumbers.Contains(ErrorConst.ERROR_DB_SOME_FILE_NAMES_COULD_NOT_BE_CREATED) ||
+						dbRetVal.GetAllErrorNumbers.Contains(ErrorConst.ERROR_DB_CAN_NOT_CREATE_FILE_BECAUSE_IT_ALREADY_EXISTS) ||
+						dbRetVal.GetAllErrorNumbers.Contains(ErrorConst.ERROR_DB_THERE_ALREADY_IS_AN_OBJECT_IN_THE_DB_WITH_THIS_NAME))
 					{
 						bTryAttachDB = true;
 					}
@@ -377,8 +377,8 @@ namespace Valnotia.Systems.SQLServer
 			bool bTryMDF = false;
 			if (dbRetVal.ErrorOccured)
 			{
-				if (dbRetVal.GetAllErrorNumbers.Contains(3092) ||
-					dbRetVal.GetAllErrorNumbers.Contains(5105))
+				if (dbRetVal.GetAllErrorNumbers.Contains(ErrorConst.ERROR_DB_THERE_ALREADY_IS_AN_OBJECT_IN_THE_DB_WITH_THIS_NAME) ||
+					dbRetVal.GetAllErrorNumbers.Contains(ErrorConst.ERROR_DB_DEVICE_ACTIVATION_FAILED))
 				{
 					bTryMDF = true;
 				}
