@@ -172,16 +172,16 @@ namespace Valnotia.Systems.SQLServer
             string sql = string.Format("EXEC master..xp_fixeddrives");
             DB db = DB.Create(credential.DBMS.WithoutDatabase());
             DBRetVal res = db.FillDataTable(sql);
-            List<string> folders = new List<string>();
+            List<string> drives = new List<string>();
 
             if (res.IsValid)
             {
                 foreach (DataRow dr in res.GetDataTableRetVal().Rows)
                 {
-                    folders.Add(dr["drive"].ToString());
+                    drives.Add(dr["drive"].ToString());
                 }
             }
-            fixedDisks = folders.ToArray();
+            fixedDisks = drives.ToArray();
 
             return res;
         }
@@ -210,8 +210,8 @@ namespace Valnotia.Systems.SQLServer
             {
                 foreach (DataRow dr in res.GetDataTableRetVal().Rows)
                 {
-                    bool isFile = dr["file"].ToString() == "0";
-                    if (isFile)
+                    bool isFolder = dr["file"].ToString() == "0";
+                    if (isFolder)
                     {
                         folders.Add(dr["subdirectory"].ToString());
                     }
@@ -240,7 +240,7 @@ namespace Valnotia.Systems.SQLServer
             string sql = string.Format("EXEC master..xp_dirtree '{0}', 1, 1", (Path ?? string.Empty).Replace("'", "''"));
             DB db = DB.Create(credential.DBMS.WithoutDatabase());
             DBRetVal res = db.FillDataTable(sql);
-            List<string> folders = new List<string>();
+            List<string> fileNames = new List<string>();
 
             if (res.IsValid)
             {
@@ -249,11 +249,11 @@ namespace Valnotia.Systems.SQLServer
                     bool isFile = dr["file"].ToString() == "1";
                     if (isFile)
                     {
-                        folders.Add(dr["subdirectory"].ToString());
+                        fileNames.Add(dr["subdirectory"].ToString());
                     }
                 }
             }
-            Files = folders.ToArray();
+            Files = fileNames.ToArray();
 
             return res;
         }
@@ -291,9 +291,9 @@ namespace Valnotia.Systems.SQLServer
                 if (!err.ErrorOccured)
                 {
                     bool found = false;
-                    foreach (string DB in Databases)
+                    foreach (string strDatabase in Databases)
                     {
-                        if (DB.ToUpper() == credential.DBMS.Database.ToUpper())
+                        if (strDatabase.ToUpper() == credential.DBMS.Database.ToUpper())
                         {
                             found = true;
                             break;
