@@ -67,7 +67,7 @@ namespace Valnotia
                         }
                         // The row count from ExecuteNonQuery becomes the DBRetVal's non-query
                         // result.
-                        int nRowsAffected = (int)DbCommand.ExecuteNonQuery();
+                        int nRowsAffected = DbCommand.ExecuteNonQuery();
                         RetVal.SetNonQueryRetVal(nRowsAffected);
                     }
                 }
@@ -104,7 +104,7 @@ namespace Valnotia
                         {
                             DbCommand.Parameters.Add(param);
                         }
-                        int nRowsAffected = (int)DbCommand.ExecuteNonQuery();
+                        int nRowsAffected = DbCommand.ExecuteNonQuery();
                         RetVal.SetNonQueryRetVal(nRowsAffected);
                     }
                 }
@@ -132,7 +132,7 @@ namespace Valnotia
                             DbCommand.CommandTimeout = (int)_ConnectionStrObj.Timeouts.CommandTimeout;
                         }
                         // A null or DBNull result is passed on unchanged to SetScalarRetVal.
-                        object obj = (object)DbCommand.ExecuteScalar();
+                        object obj = DbCommand.ExecuteScalar();
                         RetVal.SetScalarRetVal(obj);
                     }
                 }
@@ -166,7 +166,7 @@ namespace Valnotia
                             DbCommand.Parameters.Add(param);
                         }
 
-                        object obj = (object)DbCommand.ExecuteScalar();
+                        object obj = DbCommand.ExecuteScalar();
                         RetVal.SetScalarRetVal(obj);
                     }
                 }

@@ -29,7 +29,7 @@ namespace Valnotia.Systems.SQLServer
                 return err;
             }
 
-            int verNumeric = 80;
+            int verNumeric;
             err = SQLServerGeneral.GetSQLServerVersion(credential, out verNumeric);
             if (err.ErrorOccured)
             {
@@ -169,7 +169,7 @@ namespace Valnotia.Systems.SQLServer
                 return err;
             }
 
-            string sql = string.Format("EXEC master..xp_fixeddrives");
+            string sql = "EXEC master..xp_fixeddrives";
             DB db = DB.Create(credential.DBMS.WithoutDatabase());
             DBRetVal res = db.FillDataTable(sql);
             List<string> drives = new List<string>();
