@@ -30,7 +30,6 @@ namespace Valnotia.Systems {
                     // A segment without '=' has no index 1 and throws; the catch skips that
                     // segment and the loop goes on.
                     try {
-                        string Key = KeyValue[0];
                         string Value = KeyValue[1];
                         // Keys are trimmed and matched ignoring case, so " data source " also
                         // matches.
@@ -63,7 +62,6 @@ namespace Valnotia.Systems {
                 foreach(string nvp in NameValuePairs) {
                     string[] KeyValue = nvp.Split('=');
                     try {
-                        string TheKey = KeyValue[0];
                         string TheValue = KeyValue[1];
                         // Both sides are trimmed and matched ignoring case, so "user id" finds
                         // "User ID".
@@ -97,15 +95,12 @@ namespace Valnotia.Systems {
                 foreach(string nvp in NameValuePairs) {
                     string[] KeyValue = nvp.Split('=');
                     try {
-                        string TheKey = KeyValue[0];
                         string TheValue = KeyValue[1];
-                        string TheReturnV = string.Empty;
                         // A matching key with an empty value is passed over, so the first matching
                         // pair with a non-empty value wins, e.g. "A=;A=x" gives "x".
                         if(string.Compare(KeyValue[0].ToUpper().Trim(), Key.ToUpper().Trim(), true) == 0 && !string.IsNullOrEmpty(TheValue)) {
                             // Found it.
-                            TheReturnV = TheValue.Trim();
-                            return TheReturnV;
+                            return TheValue.Trim();
                         }
                     }
                     catch(Exception) {                        
@@ -130,13 +125,10 @@ namespace Valnotia.Systems {
                 foreach(string nvp in NameValuePairs) {
                     string[] KeyValue = nvp.Split('=');
                     try {
-                        string TheKey = KeyValue[0];
                         string TheValue = KeyValue[1];
-                        string ReturnV = string.Empty;
                         if(string.Compare(KeyValue[0].ToUpper().Trim(), "DATA SOURCE", true) == 0 && !string.IsNullOrEmpty(TheValue)) {
                             // Found it.
-                            ReturnV = TheValue.Trim();
-                            return ReturnV;
+                            return TheValue.Trim();
                         }
                     }
                     catch(Exception) {
