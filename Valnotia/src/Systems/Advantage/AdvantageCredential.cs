@@ -22,7 +22,7 @@ namespace Valnotia.Systems.Advantage
 
 		public string ConnectionString { get { return this._UDL.ConnectionString; } }
 
-		public string DataSource { get { return this._UDL.DataSource; ; } }
+		public string DataSource { get { return this._UDL.DataSource; } }
 
 		public string User { get { return this._UDL.Username; } }
 

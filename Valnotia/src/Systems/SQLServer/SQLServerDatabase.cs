@@ -60,7 +60,7 @@ namespace Valnotia.Systems.SQLServer
 			}
 
 
-			string[] DatabaseListChk = null; ;
+			string[] DatabaseListChk = null;
 			DBError e = DatabasesListAll(credential, out DatabaseListChk);
 			if (!e.ErrorOccured && DatabaseListChk != null)
 			{
