@@ -412,7 +412,7 @@ namespace Valnotia.Systems.SQLServer
 			return dbRetVal;
 		}
 
-		static public DBError DatabaseDettach(IConnectDb credential)
+		static public DBError DatabaseDetach(IConnectDb credential)
 		{
 			DBError err = ValidationConsts.IsCredentialValid(credential, DBSystem.SQL_SERVER);
 			if (err.ErrorOccured)

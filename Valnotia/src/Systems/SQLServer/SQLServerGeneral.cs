@@ -337,7 +337,7 @@ namespace Valnotia.Systems.SQLServer
         /// Entries from the network enumeration that fail the name check are dropped. Only when
         /// none remain are local instances read from the registry and named as host\instance.
         /// </summary>
-        public static string[] SQLServerNamesAndInstaces()
+        public static string[] SQLServerNamesAndInstances()
         {
             List<string> servers = new List<string>();
 
