@@ -13,15 +13,14 @@ namespace Updater {
 
 		private const int CHECK_VERSION_INTERVAL = 150; //minutes
 
-		private static ISReadWrite _IisLastInstall = new ISReadWrite("LastInstall");
+		private static ISReadWrite _lastInstallStore = new ISReadWrite("LastInstall");
 
 		private static SingleThreadTimer _stUpdateTimer = null;
 
 		private static Version _SourceVersion = null;
 
 		private static string GetInstallFilePath() {
-			string path = Yaulw.Tools.PathNaming.PathEndsWithSlash(Path.GetTempPath()) + "Setup.exe";
-			return path;
+			return Yaulw.Tools.PathNaming.PathEndsWithSlash(Path.GetTempPath()) + "Setup.exe";
 		}
 
 		/// <summary>installs plutoinstaller iff necessary</summary>
@@ -86,8 +85,7 @@ namespace Updater {
 				versionStr = versionStr.Trim();
 
 				try {
-					Version outV = new Version(versionStr);
-					return outV;
+					return new Version(versionStr);
 				}
 				catch (Exception e) {
 					DalledexService.Log(String.Format("Failed to get installer version from `{0}`, exception occurred `{1}`", Configuration.CHECK_VERSION_URL, e.Message));
@@ -135,7 +133,7 @@ namespace Updater {
 		}
 
 		private static DateTime GetLastInstallDT() {
-			string lastInstallStr = _IisLastInstall.ReadFromIS();
+			string lastInstallStr = _lastInstallStore.ReadFromIS();
 			DateTime lastInstallDT = DateTime.MinValue;
 			if (!string.IsNullOrEmpty(lastInstallStr) && DateTime.TryParse(lastInstallStr, out lastInstallDT)) {
 				return lastInstallDT;
@@ -144,16 +142,16 @@ namespace Updater {
 		}
 
 		private static void WriteLastInstallDT(DateTime dt) {
-			_IisLastInstall.WriteToIS(dt.ToString());
+			_lastInstallStore.WriteToIS(dt.ToString());
 		}
 
 		// checks the version, then downloads and runs the setup if newer
-		private static void InstallDalledexInstaller(object sleepBeforeMS) {
+		private static void InstallDalledexInstaller(object delayState) {
 
 			int sleepMS = 0;
-			if (sleepBeforeMS != null) {
-				UpdateDelayState m = (UpdateDelayState)sleepBeforeMS;
-				sleepMS = m.DelayMilliseconds;
+			if (delayState != null) {
+				UpdateDelayState state = (UpdateDelayState)delayState;
+				sleepMS = state.DelayMilliseconds;
 			}
 
 			DalledexService.LogVerbose(String.Format("Sleeping for `0x{0}` MS before attempting to install/upgrade", sleepMS));
