@@ -22,8 +22,8 @@ namespace DatabaseCacheLayout {
 		}
 		internal static string GetSubfolderName (bool isDB) {
 			if ( isDB )
-				return "SuperBills";
-			return "msb";
+				return BillsFolderName;
+			return MsbMarker;
 		}
 		internal static string PrepareCacheDirectory (string dbId) {
 			string thisAssemblyPath = Yaulw.Assembly.AssemblyW.SpecializedAssemblyInfo.GetAssemblyPath(Yaulw.Assembly.AssemblyW.AssemblyST.ModuleAssembly);
