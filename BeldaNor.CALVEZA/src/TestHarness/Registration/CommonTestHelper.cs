@@ -18,19 +18,19 @@ namespace TestHarness.Registration
             BeldaNor.CALVEZA.Connectors.DBCache.TestLytecUserDBCredential = LytecUserTestCredential;
             KeyValidation.LicenseKey licenseKey = new KeyValidation.LicenseKey(FMLXsVBcx(13460));
 
-            //帮助获取 host 和port
+            // Looks up the host and port of the mobile API
             var ipData = RegistrationAPI.API.GetApiMobile(licenseKey.FinalKey);
             RegistrationAPI.API.IsApiMobileReachable(licenseKey.FinalKey);
             // Network settings are applied before registering, so the registration call uses this
             // host on port 443.
             RegistrationAPI.API.SetNetworkSettings(FMLXsVBcx(13504), 443);
-            //更新newServePractice
+            // Registers the new server practice
             string registrationInfo, registrationMessage;
             RegistrationAPI.API.RegisterNewServerPractice(new Guid(FMLXsVBcx(13552)), FMLXsVBcx(13628), FMLXsVBcx(13698), "", 1945, FMLXsVBcx(13724), out registrationInfo, out registrationMessage);
         }
         /// <summary>
-        /// Runs before the first access to any static member, so the credentials read at 19 and 20
-        /// are always set by then.
+        /// Runs before the first access to any static member, so the credentials that
+        /// RegisterTestPractice hands to DBCache are always set by then.
         /// </summary>
         static TestRegistrationSetup()
         {
