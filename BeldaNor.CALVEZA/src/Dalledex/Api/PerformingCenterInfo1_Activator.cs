@@ -14,7 +14,7 @@ public class PerformingCenterInfo1_Activator : RemObjects.SDK.TypeActivator
     }
 
     /// <summary>
-    /// Creates an instance (object) of typePerformingCenterInfo1
+    /// Creates an instance (object) of type PerformingCenterInfo1
     /// </summary>
     public override object CreateInstance()
     {

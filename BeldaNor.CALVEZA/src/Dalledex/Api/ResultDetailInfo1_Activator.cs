@@ -14,7 +14,7 @@ public class ResultDetailInfo1_Activator : RemObjects.SDK.TypeActivator
     }
 
     /// <summary>
-    /// Creates an instance (object) of typeResultDetailInfo1
+    /// Creates an instance (object) of type ResultDetailInfo1
     /// </summary>
     public override object CreateInstance()
     {
