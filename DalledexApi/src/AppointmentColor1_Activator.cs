@@ -21,8 +21,7 @@ namespace Dalledex.Api
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     public override object CreateInstance()
     {
-      object result = new AppointmentColor1();
-      return result;
+      return new AppointmentColor1();
     }
   }
 }

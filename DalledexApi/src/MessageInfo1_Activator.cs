@@ -23,8 +23,7 @@ namespace Dalledex.Api
     {
       // Each call returns a distinct new MessageInfo1, never a cached one, for the remoting layer
       // to fill.
-      object result = new MessageInfo1();
-      return result;
+      return new MessageInfo1();
     }
   }
 }

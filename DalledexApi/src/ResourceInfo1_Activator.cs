@@ -18,8 +18,7 @@ namespace Dalledex.Api
     public override object CreateInstance()
     {
       // Builds a fresh ResourceInfo1 on every call; this factory keeps no state between calls.
-      object result = new ResourceInfo1();
-      return result;
+      return new ResourceInfo1();
     }
   }
 }
