@@ -117,23 +117,23 @@ namespace Installables.All
         public static String GetNetFrameworkUtilFileNameNPathFile(String UtilFileName)
         {
             String Windir = Environment.GetEnvironmentVariable("windir", EnvironmentVariableTarget.Machine);
-            String NetFramework20Dir = Windir + @"\Microsoft.Net\Framework\v1.0.3705";
-            String NetFramework40Dir = Windir + @"\Microsoft.Net\Framework\v1.1.4322";
-            String NetFramework30Dir = Windir + @"\Microsoft.Net\Framework\v2.0.50727";
-            String NetFramework35Dir = Windir + @"\Microsoft.Net\Framework\v3.0";
-            String NetFramework35OsDir = Windir + @"\Microsoft.Net\Framework\v3.5";
-            String NetFramework40OsDir = Windir + @"\Microsoft.Net\Framework\v4.0.30319";
+            String NetFramework10Dir = Windir + @"\Microsoft.Net\Framework\v1.0.3705";
+            String NetFramework11Dir = Windir + @"\Microsoft.Net\Framework\v1.1.4322";
+            String NetFramework20Dir = Windir + @"\Microsoft.Net\Framework\v2.0.50727";
+            String NetFramework30Dir = Windir + @"\Microsoft.Net\Framework\v3.0";
+            String NetFramework35Dir = Windir + @"\Microsoft.Net\Framework\v3.5";
+            String NetFramework40Dir = Windir + @"\Microsoft.Net\Framework\v4.0.30319";
             // The trailing slash is removed because a backslash is added before the file name
             // below.
             String TempNetFrameworkDir = PathNaming.PathEndsWithNoSlash(System.IO.Path.GetTempPath());
 
             String[] PotentialDirs = new String[]{
-                NetFramework30Dir
-                ,NetFramework40OsDir
-                ,NetFramework20Dir
+                NetFramework20Dir
                 ,NetFramework40Dir
+                ,NetFramework10Dir
+                ,NetFramework11Dir
+                ,NetFramework30Dir
                 ,NetFramework35Dir
-                ,NetFramework35OsDir
                 ,TempNetFrameworkDir
             };
 
