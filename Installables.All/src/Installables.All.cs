@@ -603,7 +603,7 @@ namespace Installables.All
             }
         }
 
-        #region "U<T> Install Helper"
+        #region "GenericInstaller<T> Install Helper"
 
         private static GenericInstaller<Component_Binary_Manager> s_binaryInstaller = null;
         private static GenericInstaller<Component_Setup_Manager> s_setupInstaller = null;
@@ -639,7 +639,7 @@ namespace Installables.All
         /// </summary>
         public Boolean IsInstallNeeded(ref SetupEvents setupEventObj)
         {
-            //Use Class defined by generic U<Type> from Common to Load up appropriate Component Mgr
+            //Use Class defined by generic T to Load up appropriate Component Mgr
             if (_ComponentMGR.AreNewerComponentsAvailable())
             {
                 Common.Log.Info(String.Format("Newer Components available for Type {0}.", _ComponentMGR.GetType().Name));
@@ -707,7 +707,7 @@ namespace Installables.All
 
         public Boolean IsUninstallNeeded(ref SetupEvents setupEventObj, String ComponentsSeperatedbySemiColonOrBlankForAll)
         {
-            //Use Class defined by generic U<Type> from Common to Load up appropriate Component Mgr
+            //Use Class defined by generic T to Load up appropriate Component Mgr
             if (_ComponentMGR.GetAllInstalledComponents() != null)
             {
                 Common.Log.Info(String.Format("Installed Components available for Type {0}.", _ComponentMGR.GetType().Name));
