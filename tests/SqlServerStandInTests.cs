@@ -23,8 +23,8 @@ namespace Dalledex.Tests
 		public SqlServerStandIn()
 		{
 			server = Process.Start(new ProcessStartInfo("python3", string.Format("\"{0}\" 0 :memory: \"{1}\" \"{2}\"",
-				Path.Combine(Root, "stubs/SqlServer/sqlserver.py"), Path.Combine(Root, "Dalledex.Registration/sql/RegistrationB.sql"),
-				Path.Combine(Root, "Dalledex.Registration/sql/RegistrationA.sql"))) { UseShellExecute = false, RedirectStandardOutput = true });
+				Path.Combine(Root, "stubs/SqlServer/sqlserver.py"), Path.Combine(Root, "Dalledex.Registration/sql/CurrentGateway.sql"),
+				Path.Combine(Root, "Dalledex.Registration/sql/EarlierGateway.sql"))) { UseShellExecute = false, RedirectStandardOutput = true });
 			string line = server.StandardOutput.ReadLine();   // "... listening on 127.0.0.1:<port>"
 			Port = int.Parse(line.Substring(line.LastIndexOf(':') + 1));
 		}

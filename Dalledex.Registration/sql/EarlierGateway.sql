@@ -1,4 +1,4 @@
--- Registration database of the earlier gateway (Set A, Dalledex/Registration/DataAccessLayer.cs).
+-- Registration database of the earlier gateway (Dalledex/Registration/DataAccessLayer.cs).
 CREATE TABLE Hosts_Guids (
     ID              INT IDENTITY(1,1) PRIMARY KEY,
     Host_Guid       VARCHAR(36)   NOT NULL,

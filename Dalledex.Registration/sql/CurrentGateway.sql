@@ -1,4 +1,4 @@
--- Registration database of the current gateway (Set B, Registration2/RegistrationData.cs).
+-- Registration database of the current gateway (Registration2/RegistrationData.cs).
 -- RegisterHost writes each server practice into clients; Registration calls it as
 -- RegisterHost(ApiKey, guid, InternalIP, ExternalIP, port, PracticeName), so [practice] holds the
 -- system API key and [delphi_version] the practice name.
