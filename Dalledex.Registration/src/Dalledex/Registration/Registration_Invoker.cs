@@ -21,8 +21,8 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
       // or writing throws.
       ObjectDisposer objects = new ObjectDisposer(1);
       try {
-         System.String licenseId = __Message.ReadAnsiString("licenseId");
-         Host __Result = ((IRegistration)__Instance).GetApiHostMobile(licenseId);
+         System.String systemApiKey = __Message.ReadAnsiString("licenseId");
+         Host __Result = ((IRegistration)__Instance).GetApiHostMobile(systemApiKey);
          // Registered before writing, so the result is disposed even when serialization fails.
          objects.Add(__Result);
          // The reply name is the method name plus "Response", for example
@@ -41,8 +41,8 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
    public static void Invoke_GetApiHostWifi(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
       ObjectDisposer objects = new ObjectDisposer(1);
       try {
-         System.String licenseId = __Message.ReadAnsiString("licenseId");
-         Host __Result = ((IRegistration)__Instance).GetApiHostWifi(licenseId);
+         System.String systemApiKey = __Message.ReadAnsiString("licenseId");
+         Host __Result = ((IRegistration)__Instance).GetApiHostWifi(systemApiKey);
          objects.Add(__Result);
          __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "GetApiHostWifi" + "Response");
          __Message.Write("GetApiHostWifiResult", __Result, typeof(Host), RemObjects.SDK.StreamingFormat.Default);
@@ -57,8 +57,8 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
    public static void Invoke_GetClients(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
       ObjectDisposer objects = new ObjectDisposer(1);
       try {
-         System.Boolean includeDeleted = __Message.ReadBoolean("includeDeleted");
-         Client[] __Result = ((IRegistration)__Instance).GetClients(includeDeleted);
+         System.Boolean isInternal = __Message.ReadBoolean("includeDeleted");
+         Client[] __Result = ((IRegistration)__Instance).GetClients(isInternal);
          // The whole array is handed to the disposer and is released only after it has been
          // written into the reply.
          objects.Add(__Result);
@@ -75,8 +75,8 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
    public static void Invoke_GetRegistrationServer(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
       ObjectDisposer objects = new ObjectDisposer(1);
       try {
-         System.String licenseId = __Message.ReadAnsiString("licenseId");
-         Host __Result = ((IRegistration)__Instance).GetRegistrationServer(licenseId);
+         System.String systemApiKey = __Message.ReadAnsiString("licenseId");
+         Host __Result = ((IRegistration)__Instance).GetRegistrationServer(systemApiKey);
          objects.Add(__Result);
          __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "GetRegistrationServer" + "Response");
          __Message.Write("GetRegistrationServerResult", __Result, typeof(Host), RemObjects.SDK.StreamingFormat.Default);
@@ -91,23 +91,23 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
    public static void Invoke_RegisterNewServerPractice(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
       ObjectDisposer objects = new ObjectDisposer(1);
       try {
-         System.String serialNumber = __Message.ReadAnsiString("serialNumber");
+         System.String practiceName = __Message.ReadAnsiString("serialNumber");
          // Parameters are read in the order the call declares them. Position-based message formats
          // read sequentially, so reordering these reads would mismatch the fields.
          Server newServer = (Server)__Message.Read("newServer", typeof(Server), StreamingFormat.Default);
-         System.String practiceName = __Message.ReadAnsiString("practiceName");
+         System.String serverType = __Message.ReadAnsiString("practiceName");
          // The client-supplied server object is disposed only after the service call has used it
          // and the reply is complete.
          objects.Add(newServer);
-         // GUID and message are out values set by the service. They travel back alongside the
-         // boolean result.
-         System.Boolean __Result = ((IRegistration)__Instance).RegisterNewServerPractice(serialNumber, newServer, practiceName, out System.String GUID, out System.String message);
+         // userApiKey and userApiPin are out values set by the service. They travel back alongside
+         // the boolean result.
+         System.Boolean __Result = ((IRegistration)__Instance).RegisterNewServerPractice(practiceName, newServer, serverType, out System.String userApiKey, out System.String userApiPin);
          __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RegisterNewServerPractice" + "Response");
          __Message.WriteBoolean("RegisterNewServerPracticeResult", __Result);
          // Out values are written after the result, in declaration order, so the client reads them
          // in the same sequence.
-         __Message.WriteAnsiString("GUID", GUID);
-         __Message.WriteAnsiString("message", message);
+         __Message.WriteAnsiString("GUID", userApiKey);
+         __Message.WriteAnsiString("message", userApiPin);
          __Message.FinalizeMessage();
          __oResponseOptions = ResponseOptions.roDefault;
       } finally {
@@ -118,9 +118,9 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
    public static void Invoke_RegisterNewClient(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
       // No disposer is needed here, because only strings come in and go out.
-      System.String machineName = __Message.ReadAnsiString("machineName");
-      System.String machineUserName = __Message.ReadAnsiString("machineUserName");
-      System.String __Result = ((IRegistration)__Instance).RegisterNewClient(machineName, machineUserName);
+      System.String userApiKey = __Message.ReadAnsiString("machineName");
+      System.String userApiPin = __Message.ReadAnsiString("machineUserName");
+      System.String __Result = ((IRegistration)__Instance).RegisterNewClient(userApiKey, userApiPin);
       __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RegisterNewClient" + "Response");
       __Message.WriteAnsiString("RegisterNewClientResult", __Result);
       __Message.FinalizeMessage();
@@ -130,8 +130,8 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
    public static void Invoke_ServerHasBeenUpdated(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
       System.String hostGUID = __Message.ReadAnsiString("hostGUID");
-      System.String newServerName = __Message.ReadAnsiString("newServerName");
-      ((IRegistration)__Instance).ServerHasBeenUpdated(hostGUID, newServerName);
+      System.String version = __Message.ReadAnsiString("newServerName");
+      ((IRegistration)__Instance).ServerHasBeenUpdated(hostGUID, version);
       // The empty reply frame goes back, so the waiting caller returns.
       __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "ServerHasBeenUpdated" + "Response");
       __Message.FinalizeMessage();
@@ -140,8 +140,8 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
 
    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
    public static void Invoke_RetrieveNewClientPin(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
-      System.String clientUUID = __Message.ReadAnsiString("clientUUID");
-      System.String __Result = ((IRegistration)__Instance).RetrieveNewClientPin(clientUUID);
+      System.String userApiKey = __Message.ReadAnsiString("clientUUID");
+      System.String __Result = ((IRegistration)__Instance).RetrieveNewClientPin(userApiKey);
       __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RetrieveNewClientPin" + "Response");
       __Message.WriteAnsiString("RetrieveNewClientPinResult", __Result);
       __Message.FinalizeMessage();
@@ -152,10 +152,10 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
    public static void Invoke_UpdateServer(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
       ObjectDisposer objects = new ObjectDisposer(1);
       try {
-         Server oldServer = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
+         Server server = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
          // The client-supplied server record is released once the reply has been written.
-         objects.Add(oldServer);
-         System.Boolean __Result = ((IRegistration)__Instance).UpdateServer(oldServer);
+         objects.Add(server);
+         System.Boolean __Result = ((IRegistration)__Instance).UpdateServer(server);
          __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "UpdateServer" + "Response");
          __Message.WriteBoolean("UpdateServerResult", __Result);
          __Message.FinalizeMessage();
@@ -167,12 +167,12 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
 
    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
    public static void Invoke_UpdatePracticeName(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
-      System.String hostGUID = __Message.ReadAnsiString("hostGUID");
-      System.String machineUUID = __Message.ReadAnsiString("machineUUID");
+      System.String userApiKey = __Message.ReadAnsiString("hostGUID");
+      System.String userApiPin = __Message.ReadAnsiString("machineUUID");
       System.String practiceName = __Message.ReadAnsiString("practiceName");
-      // This variant identifies the practice by host GUID and machine UUID together.
-      // UpdatePracticeName2 below takes the machine UUID alone.
-      System.Boolean __Result = ((IRegistration)__Instance).UpdatePracticeName(hostGUID, machineUUID, practiceName);
+      // This variant identifies the practice by user API key and PIN together.
+      // UpdatePracticeName2 below takes the system API key alone.
+      System.Boolean __Result = ((IRegistration)__Instance).UpdatePracticeName(userApiKey, userApiPin, practiceName);
       __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "UpdatePracticeName" + "Response");
       __Message.WriteBoolean("UpdatePracticeNameResult", __Result);
       __Message.FinalizeMessage();
@@ -181,9 +181,9 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
 
    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
    public static void Invoke_UpdatePracticeName2(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
-      System.String machineUUID = __Message.ReadAnsiString("machineUUID");
+      System.String systemApiKey = __Message.ReadAnsiString("machineUUID");
       System.String practiceName = __Message.ReadAnsiString("practiceName");
-      System.Boolean __Result = ((IRegistration)__Instance).UpdatePracticeName2(machineUUID, practiceName);
+      System.Boolean __Result = ((IRegistration)__Instance).UpdatePracticeName2(systemApiKey, practiceName);
       __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "UpdatePracticeName2" + "Response");
       __Message.WriteBoolean("UpdatePracticeName2Result", __Result);
       __Message.FinalizeMessage();
@@ -196,9 +196,9 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
       try {
          // This follows the same ownership rule as UpdateServer: the decoded server is disposed
          // after the boolean reply is written.
-         Server oldServer = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
-         objects.Add(oldServer);
-         System.Boolean __Result = ((IRegistration)__Instance).IsServerReachable(oldServer);
+         Server server = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
+         objects.Add(server);
+         System.Boolean __Result = ((IRegistration)__Instance).IsServerReachable(server);
          __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "IsServerReachable" + "Response");
          __Message.WriteBoolean("IsServerReachableResult", __Result);
          __Message.FinalizeMessage();
@@ -210,8 +210,8 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
 
    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
    public static void Invoke_IsClientReachable(RemObjects.SDK.IROService __Instance, RemObjects.SDK.IMessage __Message, RemObjects.SDK.Server.IServerChannelInfo __ServerChannelInfo, out ResponseOptions __oResponseOptions) { 
-      System.String clientUUID = __Message.ReadAnsiString("clientUUID");
-      System.Boolean __Result = ((IRegistration)__Instance).IsClientReachable(clientUUID);
+      System.String systemApiKey = __Message.ReadAnsiString("clientUUID");
+      System.Boolean __Result = ((IRegistration)__Instance).IsClientReachable(systemApiKey);
       __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "IsClientReachable" + "Response");
       __Message.WriteBoolean("IsClientReachableResult", __Result);
       __Message.FinalizeMessage();
@@ -224,9 +224,9 @@ public class Registration_Invoker : RemObjects.SDK.Server.Invoker {
       try {
          // The decoded server is only used to look up a host GUID, and the GUID goes back as a
          // plain string.
-         Server oldServer = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
-         objects.Add(oldServer);
-         System.String __Result = ((IRegistration)__Instance).RetrieveHostGUIDForServerFromInternet(oldServer);
+         Server server = (Server)__Message.Read("oldServer", typeof(Server), StreamingFormat.Default);
+         objects.Add(server);
+         System.String __Result = ((IRegistration)__Instance).RetrieveHostGUIDForServerFromInternet(server);
          __Message.InitializeResponseMessage(__ServerChannelInfo, "Response", "", "RetrieveHostGUIDForServerFromInternet" + "Response");
          __Message.WriteAnsiString("RetrieveHostGUIDForServerFromInternetResult", __Result);
          __Message.FinalizeMessage();
