@@ -74,14 +74,14 @@ namespace Registration2
             }   // HostExists
 
         /// <summary>Checks to see if the practice exists.</summary>
-        internal static Boolean PracticeExists( String practiceName )
+        internal static Boolean PracticeExists( String systemApiKey )
             {
-            if( !String.IsNullOrEmpty(practiceName) )
+            if( !String.IsNullOrEmpty(systemApiKey) )
                 {
                 // Because we're checking the @Practice variable, we need to use double '..
                 DBRetVal ret = db.ExecuteScalar( String.Format(@"SELECT COUNT([HostID])
                                                                 FROM hosts
-                                                                WHERE [Practice] = '{0}'", InputSanitize(practiceName)) );
+                                                                WHERE [Practice] = '{0}'", InputSanitize(systemApiKey)) );
                 if( ret.ErrorOccured )
                     Dalledex.Registration.Registration.Logger.Error( "Possible SQL query error when checking hosts for a given practice name.", ret.ErrorMsg );
 
@@ -91,24 +91,24 @@ namespace Registration2
             return false;
             }   // PracticeExists
 
-        internal static Boolean TryGetHostInfo( String practiceName, out String url, out Int32 port, out String APIKey )
+        internal static Boolean TryGetHostInfo( String systemApiKey, out String url, out Int32 port, out String practiceName )
             {
             url = String.Empty;
             port = 0;
-            APIKey = String.Empty;
+            practiceName = String.Empty;
 
-            if( !String.IsNullOrEmpty(practiceName) )
+            if( !String.IsNullOrEmpty(systemApiKey) )
                 {
                 // Because we're checking the @Practice variable, we need to use double '..
                 DBRetVal ret = db.FillDataTable( String.Format(@"SELECT [Inside], [Port], [APIKey]
                                                                 FROM hosts
-                                                                WHERE [Practice] = '{0}'", InputSanitize(practiceName)) );
+                                                                WHERE [Practice] = '{0}'", InputSanitize(systemApiKey)) );
                 if( ret.IsValid )
                     {
                     DataRow r = ret.GetDataTableFirstRow();
                     url     = DataRet.Retrieve( r[0] );
                     port    = DataRet.Retrieve( r[1], 0 );
-                    APIKey  = DataRet.Retrieve( r[2] );
+                    practiceName = DataRet.Retrieve( r[2] );
                     return true;
                     }
                 else if( ret.ErrorOccured )
@@ -118,24 +118,24 @@ namespace Registration2
             return false;
             }   // TryGetHostInfo - Inside
 
-        internal static Boolean TryGetSystemInfo( String practiceName, out String url, out Int32 port, out String APIKey )
+        internal static Boolean TryGetSystemInfo( String systemApiKey, out String url, out Int32 port, out String practiceName )
             {
             url = String.Empty;
             port = 0;
-            APIKey = String.Empty;
+            practiceName = String.Empty;
 
-            if( !String.IsNullOrEmpty(practiceName) )
+            if( !String.IsNullOrEmpty(systemApiKey) )
                 {
                 // Because we're checking the @Practice variable, we need to use double '..
                 DBRetVal ret = db.FillDataTable( String.Format(@"SELECT [Outside], [Port], [APIKey]
                                                                 FROM hosts
-                                                                WHERE [Practice] = '{0}'", InputSanitize(practiceName)) );
+                                                                WHERE [Practice] = '{0}'", InputSanitize(systemApiKey)) );
                 if( ret.IsValid )
                     {
                     DataRow r = ret.GetDataTableFirstRow();
                     url = DataRet.Retrieve( r[0] );
                     port = DataRet.Retrieve( r[1], 0 );
-                    APIKey = DataRet.Retrieve( r[2] );
+                    practiceName = DataRet.Retrieve( r[2] );
                     return true;
                     }
                 else if( ret.ErrorOccured )
@@ -145,7 +145,7 @@ namespace Registration2
             return false;
             }   // TryGetSystemInfo
 
-        internal static Boolean RegisterHost( String practiceName, Guid guid, String url, String url_outside, UInt32 port, String delphiVersion )
+        internal static Boolean RegisterHost( String systemApiKey, Guid guid, String url, String url_outside, UInt32 port, String practiceName )
             {
             if( String.IsNullOrEmpty(guid.ToString()) )
                 {
@@ -178,29 +178,29 @@ namespace Registration2
                 return false;
                 }   // If invalid port
 
-            if( String.IsNullOrEmpty(delphiVersion) )
+            if( String.IsNullOrEmpty(practiceName) )
                 {
                 Dalledex.Registration.Registration.Logger.Error( "No Delphi version found." );
                 return false;
-                }   // If no version yet
+                }   // If no practice name
 
             // The practice must not be registered already.
-            if( PracticeExists(practiceName) )
+            if( PracticeExists(systemApiKey) )
                 {
                 Dalledex.Registration.Registration.Logger.Error( "The practice is already registered." );
                 return false;
                 }   // If the practice already exists
 
-            delphiVersion = InputSanitize(delphiVersion);
+            practiceName = InputSanitize(practiceName);
 
-            Boolean isCRMOrigin = delphiVersion.EndsWith(CRMOriginName);
+            Boolean isCRMOrigin = practiceName.EndsWith(CRMOriginName);
 
             // Perform the insert and possibly mask the name.
             String sqlQuery = String.Format(
 @"INSERT INTO clients
 ([practice], [uuid], [host], [host_outside], [port], [delphi_version], [created], [updated], [is_masked])
 VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{7}', '{7}', {6})
-", InputSanitize(practiceName), guid, InputSanitize(url), InputSanitize(url_outside), port, delphiVersion, ((isCRMOrigin == true) ? (1 << MaskednameMask) : (0)), FormatTimestamp(DateTime.Now));
+", InputSanitize(systemApiKey), guid, InputSanitize(url), InputSanitize(url_outside), port, practiceName, ((isCRMOrigin == true) ? (1 << MaskednameMask) : (0)), FormatTimestamp(DateTime.Now));
 
             DBRetVal ret = db.ExecuteNonQuery( sqlQuery );
             if( ret.ErrorOccured )
@@ -258,7 +258,7 @@ VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{7}', '{7}', {6})
             return ret.IsValid;
             }   // UpdateHostAddress - Inside & Outside
 
-        internal static Boolean RenamePractice( string practiceName, string newPracticeName )
+        internal static Boolean RenamePractice( string systemApiKey, string newPracticeName )
             {
             if( String.IsNullOrEmpty(newPracticeName) )
                 {
@@ -266,7 +266,7 @@ VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{7}', '{7}', {6})
                 return false;
                 }   // If no new name
 
-            if( PracticeExists( practiceName ) == false )
+            if( PracticeExists( systemApiKey ) == false )
                 {
                 Dalledex.Registration.Registration.Logger.Error( "The practice was not found." );
                 return false;
@@ -275,7 +275,7 @@ VALUES ('{0}', '{1}', '{2}', '{3}', {4}, '{5}', '{7}', '{7}', {6})
             newPracticeName = InputSanitize(newPracticeName);
 
             DBRetVal ret = db.ExecuteNonQuery( String.Format( @"UPDATE hosts SET [Practice] = '{0}'
-                                                WHERE [Practice] = '{1}'", newPracticeName, InputSanitize(practiceName)) );
+                                                WHERE [Practice] = '{1}'", newPracticeName, InputSanitize(systemApiKey)) );
 
             if( ret.ErrorOccured )
                 Dalledex.Registration.Registration.Logger.Error( "Couldn't properly rename the practice.", ret.ErrorMsg );
