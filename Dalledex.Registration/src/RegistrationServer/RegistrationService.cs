@@ -30,9 +30,9 @@ namespace RegistrationServer
         internal static DateTime startTime      = DateTime.MinValue;
         private bool FirstHeartbeat;
         private bool isServerChannelActive;
-        private bool TimeGreaterThanXperiod;
+        private bool warmupOver;
         private bool ExecOnStartup;
-        private bool ProcessingFirstHeartbeat;
+        private bool waitForWarmup;
         private bool hasExternalAccess;
 
         private SingleThreadTimer queryTimer;
@@ -43,7 +43,7 @@ namespace RegistrationServer
         /// </summary>
         internal static RegistrationService Instance = null;
 
-        private bool queryTimerFiring;
+        private bool recheckAfterConnectionLoss;
 
         protected override void Dispose(bool disposing)
         {
@@ -144,12 +144,12 @@ namespace RegistrationServer
         /// <summary>
         /// This latches: once the warmup has passed it stays true and uptime is no longer computed.
         /// </summary>
-        private bool IsUptimeExceedX()
+        private bool IsWarmupOver()
         {
-            if (!TimeGreaterThanXperiod)
-                TimeGreaterThanXperiod = (GetUptime().TotalMinutes >= WarmupMinutes);
+            if (!warmupOver)
+                warmupOver = (GetUptime().TotalMinutes >= WarmupMinutes);
             
-            return TimeGreaterThanXperiod;
+            return warmupOver;
         }
 
         /// <summary>
@@ -170,9 +170,9 @@ namespace RegistrationServer
             {
                 // Decided before startTime is set. If true, ticks are ignored for the first
                 // WarmupMinutes after OnStart to give networking time.
-                ProcessingFirstHeartbeat = IsServiceFirstStart();
+                waitForWarmup = IsServiceFirstStart();
 
-                LogInfo(string.Format("Starting DalledexRegistrationService @{0}; Method:{1}", DateTime.Now.ToLongTimeString(), ProcessingFirstHeartbeat));
+                LogInfo(string.Format("Starting DalledexRegistrationService @{0}; Method:{1}", DateTime.Now.ToLongTimeString(), waitForWarmup));
 
                 startTime = DateTime.Now;
                 LogInfo("Starting Dalledex Registration Service | Dalledex.Registration.OnStart()");
@@ -193,13 +193,13 @@ namespace RegistrationServer
         /// </summary>
         private void QueryTimerFired(object sender, SingleThreadTimer.STElapsedEventArgs e)
         {
-            if (ProcessingFirstHeartbeat && !IsUptimeExceedX()) return;
+            if (waitForWarmup && !IsWarmupOver()) return;
 
             var HasNetworkCon = Yaulw.Net.IPHostHelper.HasConnection();
             // we lost connection - RemObjects to not recover, so we terminate the connection
             if (!HasNetworkCon)
             {
-                // Passing true sets queryTimerFiring, so the first tick after reconnecting
+                // Passing true sets recheckAfterConnectionLoss, so the first tick after reconnecting
                 // re-checks registration before reactivating.
                 RemObjectsStopServer(true);
                 return;
@@ -244,7 +244,7 @@ namespace RegistrationServer
 
                 // This is true only after a deactivation caused by connection loss. A failed
                 // re-check here does not stop the service, and the channel is still activated.
-                if (queryTimerFiring)
+                if (recheckAfterConnectionLoss)
                 {
                     LogInfo("First time service activate!");
                     try
@@ -280,12 +280,12 @@ namespace RegistrationServer
                 myServerChannel.Activate();
                 isServerChannelActive = true;
                 LogInfo(String.Format("myServerChannel activated on port {0}", RegistrationInterfaces.Configuration.Port));
-                queryTimerFiring = false;
+                recheckAfterConnectionLoss = false;
             }
         }
 
         /// <summary>
-        /// Does nothing when the channel is inactive, so queryTimerFiring changes only when a
+        /// Does nothing when the channel is inactive, so recheckAfterConnectionLoss changes only when a
         /// channel was actually shut down.
         /// </summary>
         private void RemObjectsStopServer(bool internalConnectionLost)
@@ -295,7 +295,7 @@ namespace RegistrationServer
                 myServerChannel.Deactivate();
                 isServerChannelActive = false;
                 LogInfo("RemObjects deactivated");
-                queryTimerFiring = internalConnectionLost;
+                recheckAfterConnectionLoss = internalConnectionLost;
             }
         }
 
