@@ -231,8 +231,7 @@ namespace Dalledex.Registration
             try
             {
                 Guid myGuid = new Guid(server.HostGUID);
-                bool myResult = RegistrationData.UpdateHostAddress(myGuid, server.InternalIP, server.ExternalIP,  (uint)(server.Port));
-                return myResult;
+                return RegistrationData.UpdateHostAddress(myGuid, server.InternalIP, server.ExternalIP, (uint)server.Port);
             }
             catch (System.Exception ex)
             {
@@ -264,8 +263,7 @@ namespace Dalledex.Registration
         {
             try
             {
-                bool myResult = RegistrationData.RenamePractice(SystemApiKey, PracticeName);
-                return myResult;
+                return RegistrationData.RenamePractice(SystemApiKey, PracticeName);
             }
             catch (System.Exception ex)
             {
@@ -276,10 +274,10 @@ namespace Dalledex.Registration
         
         public virtual bool IsClientReachable(string SystemApiKey)
         {
-            var ip = GetApiHostMobile(SystemApiKey);
+            Host mobileHost = GetApiHostMobile(SystemApiKey);
             Server myServer = new Server();
-            myServer.ExternalIP = ip.host;
-            myServer.Port = ip.port;
+            myServer.ExternalIP = mobileHost.host;
+            myServer.Port = mobileHost.port;
             bool myResult = IsServerReachable(myServer);
             if(!myResult)
             {
@@ -302,8 +300,7 @@ namespace Dalledex.Registration
                 return false;
             }
             
-            bool myResult = Yaulw.Net.IPHostHelper.IsPortOpen(ipAddress, server.Port);
-            return myResult;
+            return Yaulw.Net.IPHostHelper.IsPortOpen(ipAddress, server.Port);
         }
         
         public virtual string RetrieveHostGUIDForServerFromInternet (Server server)
@@ -341,8 +338,7 @@ namespace Dalledex.Registration
             try
             {
                 Guid myGuid = new Guid(HostGUID);
-                bool myResult = RegistrationData.HostExists(myGuid);
-                return myResult;
+                return RegistrationData.HostExists(myGuid);
             }
             catch (System.Exception ex)
             {
@@ -368,8 +364,7 @@ namespace Dalledex.Registration
         {
             try
             {
-                Client[] clients = RegistrationData.GetClients(IsInternal);
-                return clients;
+                return RegistrationData.GetClients(IsInternal);
             }
             catch (System.Exception ex)
             {
