@@ -127,7 +127,7 @@ namespace Dalledex.Registration {
       IMessage __Message = this.__GetMessage();
       __Message.InitializeRequestMessage(__ClientChannel, "2PTwOAGkHr1PZpsiXwvuTaqPsXCfKCDJ", this.__GetActiveInterfaceName(), "RegisterNewServerPractice");
       __Message.WriteAnsiString("PracticeName", PracticeName);
-      __Message.Write("server", (object)server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
+      __Message.Write("server", server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
       __Message.WriteAnsiString("serverType", serverType);
       __Message.FinalizeMessage();
       return __ClientChannel.AsyncDispatch(__Message, __Callback, __UserData);
@@ -215,7 +215,7 @@ namespace Dalledex.Registration {
     public virtual System.IAsyncResult BeginUpdateServer(Dalledex.Registration.Server server, System.AsyncCallback __Callback, object __UserData) {
       IMessage __Message = this.__GetMessage();
       __Message.InitializeRequestMessage(__ClientChannel, "MtzTNaiqCIOEGPwcbL9LZwcqbkLfiZMJ", this.__GetActiveInterfaceName(), "UpdateServer");
-      __Message.Write("server", (object)server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
+      __Message.Write("server", server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
       __Message.FinalizeMessage();
       return __ClientChannel.AsyncDispatch(__Message, __Callback, __UserData);
     }
@@ -279,7 +279,7 @@ namespace Dalledex.Registration {
     public virtual System.IAsyncResult BeginIsServerReachable(Dalledex.Registration.Server server, System.AsyncCallback __Callback, object __UserData) {
       IMessage __Message = this.__GetMessage();
       __Message.InitializeRequestMessage(__ClientChannel, "la9J3X8EZovZuIG2TsbFXFLfg6e7TYLI", this.__GetActiveInterfaceName(), "IsServerReachable");
-      __Message.Write("server", (object)server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
+      __Message.Write("server", server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
       __Message.FinalizeMessage();
       return __ClientChannel.AsyncDispatch(__Message, __Callback, __UserData);
     }
@@ -317,7 +317,7 @@ namespace Dalledex.Registration {
     public virtual System.IAsyncResult BeginRetrieveHostGUIDForServerFromInternet(Dalledex.Registration.Server server, System.AsyncCallback __Callback, object __UserData) {
       IMessage __Message = this.__GetMessage();
       __Message.InitializeRequestMessage(__ClientChannel, "4XNJStCGopQnAKjJYW3k5XHezGCsFPIG", this.__GetActiveInterfaceName(), "RetrieveHostGUIDForServerFromInternet");
-      __Message.Write("server", (object)server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
+      __Message.Write("server", server, typeof(Dalledex.Registration.Server), RemObjects.SDK.StreamingFormat.Default);
       __Message.FinalizeMessage();
       return __ClientChannel.AsyncDispatch(__Message, __Callback, __UserData);
     }
