@@ -52,7 +52,7 @@ namespace Dalledex.Api {
       __ClientChannel.Dispatch(__Message);
       // The reply field name "userInfo" must match the server's out-parameter name, not the method
       // name.
-      UserInfo1 __Result = (UserInfo1)(object)__Message.Read("userInfo", typeof(UserInfo1), StreamingFormat.Default);
+      UserInfo1 __Result = (UserInfo1)__Message.Read("userInfo", typeof(UserInfo1), StreamingFormat.Default);
       // Clear releases request and response data so the message object can be reused by the next
       // call; the result was already read, so clearing after reading is required.
       __Message.Clear();
@@ -67,7 +67,7 @@ namespace Dalledex.Api {
       __ClientChannel.Dispatch(__Message);
       // The reply name is "PracticeList" here, unlike the parameter-style name used by Login1. The
       // server may return null as well as an empty array.
-      PracticeInfo1[] __Result = (PracticeInfo1[])(object)__Message.Read("PracticeList", typeof(PracticeInfo1[]), StreamingFormat.Default);
+      PracticeInfo1[] __Result = (PracticeInfo1[])__Message.Read("PracticeList", typeof(PracticeInfo1[]), StreamingFormat.Default);
       __Message.Clear();
       return __Result;
     }

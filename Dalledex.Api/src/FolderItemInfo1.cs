@@ -56,9 +56,9 @@ namespace Dalledex.Api {
         ChartId = aSerializer.ReadInt32("ChartId");
         // Enums go through the generic Read with the enum type and are cast via object, because
         // the serializer returns an untyped value.
-        CategoryType = (MessageCategoryEnum)(object)aSerializer.Read("CategoryType", typeof(MessageCategoryEnum), StreamingFormat.Default);
+        CategoryType = (MessageCategoryEnum)aSerializer.Read("CategoryType", typeof(MessageCategoryEnum), StreamingFormat.Default);
         DateTransceived = aSerializer.ReadDateTime("DateTransceived");
-        FolderType = (MailboxFolderTypeEnum)(object)aSerializer.Read("FolderType", typeof(MailboxFolderTypeEnum), StreamingFormat.Default);
+        FolderType = (MailboxFolderTypeEnum)aSerializer.Read("FolderType", typeof(MailboxFolderTypeEnum), StreamingFormat.Default);
         From = aSerializer.ReadAnsiString("From");
         IsRead = aSerializer.ReadBoolean("IsRead");
         PatientId = aSerializer.ReadInt32("PatientId");
@@ -67,22 +67,22 @@ namespace Dalledex.Api {
         Subject = aSerializer.ReadAnsiString("Subject");
         // Sender is a nested complex type; a null Sender is passed to the serializer as is, so
         // readers must allow it to come back null.
-        Sender = (MessageRecipientInfo1)(object)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
+        Sender = (MessageRecipientInfo1)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
         SentDate = aSerializer.ReadDateTime("SentDate");
         To = aSerializer.ReadAnsiString("To");
       }
       else {
-        CategoryType = (MessageCategoryEnum)(object)aSerializer.Read("CategoryType", typeof(MessageCategoryEnum), StreamingFormat.Default);
+        CategoryType = (MessageCategoryEnum)aSerializer.Read("CategoryType", typeof(MessageCategoryEnum), StreamingFormat.Default);
         ChartId = aSerializer.ReadInt32("ChartId");
         DateTransceived = aSerializer.ReadDateTime("DateTransceived");
-        FolderType = (MailboxFolderTypeEnum)(object)aSerializer.Read("FolderType", typeof(MailboxFolderTypeEnum), StreamingFormat.Default);
+        FolderType = (MailboxFolderTypeEnum)aSerializer.Read("FolderType", typeof(MailboxFolderTypeEnum), StreamingFormat.Default);
         From = aSerializer.ReadAnsiString("From");
         Id = aSerializer.ReadInt64("Id");
         IsRead = aSerializer.ReadBoolean("IsRead");
         PatientId = aSerializer.ReadInt32("PatientId");
         PatientName = aSerializer.ReadAnsiString("PatientName");
         Priority = aSerializer.ReadAnsiString("Priority");
-        Sender = (MessageRecipientInfo1)(object)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
+        Sender = (MessageRecipientInfo1)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
         SentDate = aSerializer.ReadDateTime("SentDate");
         Subject = aSerializer.ReadAnsiString("Subject");
         To = aSerializer.ReadAnsiString("To");

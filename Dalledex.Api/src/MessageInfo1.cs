@@ -53,33 +53,33 @@ namespace Dalledex.Api {
         IsReceiptRequired = aSerializer.ReadBoolean("IsReceiptRequired");
         // Recipient arrays are read by array type through the generic Read, so each element is
         // built through MessageRecipientInfo1's activator.
-        ToList = (MessageRecipientInfo1[])(object)aSerializer.Read("ToList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
-        CcList = (MessageRecipientInfo1[])(object)aSerializer.Read("CcList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
-        BccList = (MessageRecipientInfo1[])(object)aSerializer.Read("BccList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
+        ToList = (MessageRecipientInfo1[])aSerializer.Read("ToList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
+        CcList = (MessageRecipientInfo1[])aSerializer.Read("CcList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
+        BccList = (MessageRecipientInfo1[])aSerializer.Read("BccList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
         IsRecorded = aSerializer.ReadBoolean("IsRecorded");
         PatientId = aSerializer.ReadInt32("PatientId");
         From = aSerializer.ReadAnsiString("From");
         DateSent = aSerializer.ReadDateTime("DateSent");
         ChartId = aSerializer.ReadInt32("ChartId");
-        MessageSendType = (MessageSendTypeEnum)(object)aSerializer.Read("MessageSendType", typeof(MessageSendTypeEnum), StreamingFormat.Default);
-        Sender = (MessageRecipientInfo1)(object)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
+        MessageSendType = (MessageSendTypeEnum)aSerializer.Read("MessageSendType", typeof(MessageSendTypeEnum), StreamingFormat.Default);
+        Sender = (MessageRecipientInfo1)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
       }
       else {
-        BccList = (MessageRecipientInfo1[])(object)aSerializer.Read("BccList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
+        BccList = (MessageRecipientInfo1[])aSerializer.Read("BccList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
         Body = aSerializer.ReadAnsiString("Body");
-        CcList = (MessageRecipientInfo1[])(object)aSerializer.Read("CcList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
+        CcList = (MessageRecipientInfo1[])aSerializer.Read("CcList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
         ChartId = aSerializer.ReadInt32("ChartId");
         DateSent = aSerializer.ReadDateTime("DateSent");
         From = aSerializer.ReadAnsiString("From");
         HeaderId = aSerializer.ReadInt64("HeaderId");
         IsReceiptRequired = aSerializer.ReadBoolean("IsReceiptRequired");
         IsRecorded = aSerializer.ReadBoolean("IsRecorded");
-        MessageSendType = (MessageSendTypeEnum)(object)aSerializer.Read("MessageSendType", typeof(MessageSendTypeEnum), StreamingFormat.Default);
+        MessageSendType = (MessageSendTypeEnum)aSerializer.Read("MessageSendType", typeof(MessageSendTypeEnum), StreamingFormat.Default);
         PatientId = aSerializer.ReadInt32("PatientId");
-        Sender = (MessageRecipientInfo1)(object)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
+        Sender = (MessageRecipientInfo1)aSerializer.Read("Sender", typeof(MessageRecipientInfo1), StreamingFormat.Default);
         SenderId = aSerializer.ReadInt32("SenderId");
         Subject = aSerializer.ReadAnsiString("Subject");
-        ToList = (MessageRecipientInfo1[])(object)aSerializer.Read("ToList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
+        ToList = (MessageRecipientInfo1[])aSerializer.Read("ToList", typeof(MessageRecipientInfo1[]), StreamingFormat.Default);
       }
     }
 

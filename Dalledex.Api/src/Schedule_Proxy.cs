@@ -40,7 +40,7 @@ namespace Dalledex.Api {
       __Message.FinalizeMessage();
       __ClientChannel.Dispatch(__Message);
       // The reply is read under "AppointmentList"; the result may be null.
-      AppointmentInfo1[] __Result = (AppointmentInfo1[])(object)__Message.Read("AppointmentList", typeof(AppointmentInfo1[]), StreamingFormat.Default);
+      AppointmentInfo1[] __Result = (AppointmentInfo1[])__Message.Read("AppointmentList", typeof(AppointmentInfo1[]), StreamingFormat.Default);
       __Message.Clear();
       return __Result;
     }
@@ -54,7 +54,7 @@ namespace Dalledex.Api {
       __ClientChannel.Dispatch(__Message);
       // The boolean comes back under "Result". A false value is a normal reply, distinct from a
       // transport failure, which raises an exception at Dispatch instead.
-      bool __Result = (bool)__Message.ReadBoolean("Result");
+      bool __Result = __Message.ReadBoolean("Result");
       __Message.Clear();
       return __Result;
     }
