@@ -37,13 +37,13 @@ namespace Dalledex.Api {
                 __disposer.Add(__loc_r);
                 // The response must be initialized with the service and message names the client
                 // expects, or the client cannot match the reply to this call.
-                __Message.InitializeResponseMessage(((RemObjects.SDK.IChannel)(__ServerChannelInfo)), "DalledexApi", "Provider", "GetMailboxFoldersInfoResponse");
+                __Message.InitializeResponseMessage(__ServerChannelInfo, "DalledexApi", "Provider", "GetMailboxFoldersInfoResponse");
                 __Message.Write("MailboxFoldersInfo", __loc_r, typeof(Dalledex.Api.MailboxFolderInfo1[]), RemObjects.SDK.StreamingFormat.Default);
                 __Message.FinalizeMessage();
                 __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
             finally {
-                ((System.IDisposable)(__disposer)).Dispose();
+                __disposer.Dispose();
             }
         }
         
@@ -62,13 +62,13 @@ namespace Dalledex.Api {
                 __disposer.Add(folderType);
                 Dalledex.Api.FolderItemInfo1[] __loc_r = ((Dalledex.Api.IProvider)(__Instance)).GetMailboxItems(apiKey, folderType);
                 __disposer.Add(__loc_r);
-                __Message.InitializeResponseMessage(((RemObjects.SDK.IChannel)(__ServerChannelInfo)), "DalledexApi", "Provider", "GetMailboxItemsResponse");
+                __Message.InitializeResponseMessage(__ServerChannelInfo, "DalledexApi", "Provider", "GetMailboxItemsResponse");
                 __Message.Write("FolderItems", __loc_r, typeof(Dalledex.Api.FolderItemInfo1[]), RemObjects.SDK.StreamingFormat.Default);
                 __Message.FinalizeMessage();
                 __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
             finally {
-                ((System.IDisposable)(__disposer)).Dispose();
+                __disposer.Dispose();
             }
         }
         
@@ -84,13 +84,13 @@ namespace Dalledex.Api {
                 System.Int64 messageId = __Message.ReadInt64("messageId");
                 Dalledex.Api.MessageInfo1 __loc_r = ((Dalledex.Api.IProvider)(__Instance)).GetMessage(apiKey, messageId);
                 __disposer.Add(__loc_r);
-                __Message.InitializeResponseMessage(((RemObjects.SDK.IChannel)(__ServerChannelInfo)), "DalledexApi", "Provider", "GetMessageResponse");
+                __Message.InitializeResponseMessage(__ServerChannelInfo, "DalledexApi", "Provider", "GetMessageResponse");
                 __Message.Write("MessageInfo", __loc_r, typeof(Dalledex.Api.MessageInfo1), RemObjects.SDK.StreamingFormat.Default);
                 __Message.FinalizeMessage();
                 __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
             finally {
-                ((System.IDisposable)(__disposer)).Dispose();
+                __disposer.Dispose();
             }
         }
         
@@ -106,13 +106,13 @@ namespace Dalledex.Api {
                 // returns or fails.
                 __disposer.Add(message);
                 ((Dalledex.Api.IProvider)(__Instance)).SendMessage(apiKey, message);
-                __Message.InitializeResponseMessage(((RemObjects.SDK.IChannel)(__ServerChannelInfo)), "DalledexApi", "Provider", "SendMessageResponse");
+                __Message.InitializeResponseMessage(__ServerChannelInfo, "DalledexApi", "Provider", "SendMessageResponse");
                 __Message.FinalizeMessage();
                 // The empty response finalized above goes back, so the waiting caller returns.
                 __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
             finally {
-                ((System.IDisposable)(__disposer)).Dispose();
+                __disposer.Dispose();
             }
         }
     }
