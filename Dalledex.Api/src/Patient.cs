@@ -71,7 +71,7 @@ public class Patient : Service, IPatient {
     }
 
     /// <remarks/>
-    public void AddNote(String apiKey, int personId, int chartId, PatientNoteInfo1 patientNote) {
+    public void AddNote(String apiKey, int patientId, int chartId, PatientNoteInfo1 patientNote) {
     }
 
     /// <remarks/>

@@ -60,7 +60,7 @@ namespace Dalledex.Api
     /// The name and birth date arrive as strings, so whatever date format the caller uses is passed
     /// through unparsed.
     /// </summary>
-    public virtual PatientInfo1[] GetPatientList1(String apiKey, String lastName, String firstName, String dataOfBirth)
+    public virtual PatientInfo1[] GetPatientList1(String apiKey, String lastName, String firstName, String dateOfBirth)
     {
       return null;
     }
