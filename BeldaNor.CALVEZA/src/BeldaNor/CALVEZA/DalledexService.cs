@@ -55,7 +55,7 @@ namespace BeldaNor.CALVEZA
 
     protected override void OnStart(string[] args)
     {
-      // 001's settings (the URLs, LogLevel) keep their defaults until they are loaded.
+      // The settings (the URLs, LogLevel) keep their defaults until they are loaded.
       Configuration.Load(false);
       Yaulw.Net.IPHostHelper.WHAT_IS_MY_IP_AUTOMATION_URL = Configuration.DETERMINE_EXTERNAL_IP_ADDRESS_URL;
       // The first update check runs here, before the channel listens.
