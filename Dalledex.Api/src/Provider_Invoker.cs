@@ -30,15 +30,15 @@ namespace Dalledex.Api {
                 // first, so these reads must keep the order of the service definition.
                 System.String apiKey = __Message.ReadAnsiString("apiKey");
                 System.Int32 providerId = __Message.ReadInt32("providerId");
-                Dalledex.Api.MailboxFolderInfo1[] __loc_r = ((Dalledex.Api.IProvider)(__Instance)).GetMailboxFoldersInfo(apiKey, providerId);
+                Dalledex.Api.MailboxFolderInfo1[] __Result = ((Dalledex.Api.IProvider)(__Instance)).GetMailboxFoldersInfo(apiKey, providerId);
                 // The result is added to the disposer only after the response is written, and
                 // disposal runs after serialization, so the returned array stays alive until it
                 // has been streamed back.
-                __disposer.Add(__loc_r);
+                __disposer.Add(__Result);
                 // The response must be initialized with the service and message names the client
                 // expects, or the client cannot match the reply to this call.
                 __Message.InitializeResponseMessage(__ServerChannelInfo, "DalledexApi", "Provider", "GetMailboxFoldersInfoResponse");
-                __Message.Write("MailboxFoldersInfo", __loc_r, typeof(Dalledex.Api.MailboxFolderInfo1[]), RemObjects.SDK.StreamingFormat.Default);
+                __Message.Write("MailboxFoldersInfo", __Result, typeof(Dalledex.Api.MailboxFolderInfo1[]), RemObjects.SDK.StreamingFormat.Default);
                 __Message.FinalizeMessage();
                 __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
@@ -60,10 +60,10 @@ namespace Dalledex.Api {
                 // The folder type read from the message is registered here so it is released even
                 // if the service call throws.
                 __disposer.Add(folderType);
-                Dalledex.Api.FolderItemInfo1[] __loc_r = ((Dalledex.Api.IProvider)(__Instance)).GetMailboxItems(apiKey, folderType);
-                __disposer.Add(__loc_r);
+                Dalledex.Api.FolderItemInfo1[] __Result = ((Dalledex.Api.IProvider)(__Instance)).GetMailboxItems(apiKey, folderType);
+                __disposer.Add(__Result);
                 __Message.InitializeResponseMessage(__ServerChannelInfo, "DalledexApi", "Provider", "GetMailboxItemsResponse");
-                __Message.Write("FolderItems", __loc_r, typeof(Dalledex.Api.FolderItemInfo1[]), RemObjects.SDK.StreamingFormat.Default);
+                __Message.Write("FolderItems", __Result, typeof(Dalledex.Api.FolderItemInfo1[]), RemObjects.SDK.StreamingFormat.Default);
                 __Message.FinalizeMessage();
                 __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
@@ -82,10 +82,10 @@ namespace Dalledex.Api {
                 // The message id is read as a 64-bit integer, so the client must send the same
                 // width or the read fails.
                 System.Int64 messageId = __Message.ReadInt64("messageId");
-                Dalledex.Api.MessageInfo1 __loc_r = ((Dalledex.Api.IProvider)(__Instance)).GetMessage(apiKey, messageId);
-                __disposer.Add(__loc_r);
+                Dalledex.Api.MessageInfo1 __Result = ((Dalledex.Api.IProvider)(__Instance)).GetMessage(apiKey, messageId);
+                __disposer.Add(__Result);
                 __Message.InitializeResponseMessage(__ServerChannelInfo, "DalledexApi", "Provider", "GetMessageResponse");
-                __Message.Write("MessageInfo", __loc_r, typeof(Dalledex.Api.MessageInfo1), RemObjects.SDK.StreamingFormat.Default);
+                __Message.Write("MessageInfo", __Result, typeof(Dalledex.Api.MessageInfo1), RemObjects.SDK.StreamingFormat.Default);
                 __Message.FinalizeMessage();
                 __oResponseOptions = RemObjects.SDK.Server.ResponseOptions.roDefault;
             }
