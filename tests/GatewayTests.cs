@@ -42,11 +42,14 @@ namespace Dalledex.Tests
 			return p;
 		}
 
-		public Registration_Proxy Proxy(string password = "5F875B40-8633-42BE-BCBF-6BBF3E25D057") => new Registration_Proxy(Message(password), new IpTcpClientChannel("127.0.0.1", Port, "/bin"));
+		/// <summary>The gateway channel's AES password, as RegistrationService sets it.</summary>
+		internal const string Password = "5F875B40-8633-42BE-BCBF-6BBF3E25D057";
 
-		public Registration_AsyncProxy AsyncProxy() => new Registration_AsyncProxy(Message("5F875B40-8633-42BE-BCBF-6BBF3E25D057"), new IpTcpClientChannel("127.0.0.1", Port, "/bin"));
+		public Registration_Proxy Proxy(string password = Password) => new Registration_Proxy(Message(password), new IpTcpClientChannel("127.0.0.1", Port, "/bin"));
 
-		static BinMessage Message(string password)
+		public Registration_AsyncProxy AsyncProxy() => new Registration_AsyncProxy(Message(Password), new IpTcpClientChannel("127.0.0.1", Port, "/bin"));
+
+		internal static BinMessage Message(string password)
 		{
 			var message = new BinMessage();
 			message.Envelopes.Add(new MessageEnvelopeItem(new AesEncryptionEnvelope { EnvelopeMarker = "#nevencrypt", Password = password }));
@@ -70,9 +73,7 @@ namespace Dalledex.Tests
 		public bool Start()
 		{
 			Dalledex.Registration.Registration.ConfigureLogging();
-			var message = new BinMessage();
-			message.Envelopes.Add(new MessageEnvelopeItem(new AesEncryptionEnvelope { EnvelopeMarker = "#nevencrypt", Password = "5F875B40-8633-42BE-BCBF-6BBF3E25D057" }));
-			channel.Dispatchers.Add(new MessageDispatcher("/bin", message));
+			channel.Dispatchers.Add(new MessageDispatcher("/bin", GatewayFixture.Message(GatewayFixture.Password)));
 			channel.Port = channel.TcpServer.Port = Dalledex.Registration.Configuration.Port;
 			channel.Activate();
 			return Registration2.RegistrationData.CheckServerVersion();
